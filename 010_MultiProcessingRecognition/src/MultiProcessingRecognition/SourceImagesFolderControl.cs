@@ -1,0 +1,154 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MultiProcessingRecognition
+{
+	/// <summary>
+	/// Summary description for SourceImagesFolderControl.
+	/// </summary>
+	public class SourceImagesFolderControl : System.Windows.Forms.UserControl
+	{
+		private System.Windows.Forms.TextBox folderTextBox;
+		private System.Windows.Forms.Button chooseFolderButton;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public SourceImagesFolderControl()
+		{
+
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.folderTextBox = new System.Windows.Forms.TextBox();
+			this.chooseFolderButton = new System.Windows.Forms.Button();
+			this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+			this.SuspendLayout();
+			// 
+			// folderTextBox
+			// 
+			this.folderTextBox.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			this.folderTextBox.Location = new System.Drawing.Point(0, 0);
+			this.folderTextBox.Name = "folderTextBox";
+			this.folderTextBox.Size = new System.Drawing.Size(280, 20);
+			this.folderTextBox.TabIndex = 0;
+			this.folderTextBox.TextChanged += new System.EventHandler(this.folderTextBox_TextChanged);
+			// 
+			// chooseFolderButton
+			// 
+			this.chooseFolderButton.Anchor = System.Windows.Forms.AnchorStyles.Right;
+			this.chooseFolderButton.BackColor = System.Drawing.SystemColors.Window;
+			this.chooseFolderButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			
+			this.chooseFolderButton.Location = new System.Drawing.Point(288, 0);
+			this.chooseFolderButton.Name = "chooseFolderButton";
+			this.chooseFolderButton.Size = new System.Drawing.Size(32, 23);
+			this.chooseFolderButton.TabIndex = 0;
+			this.chooseFolderButton.Text = "...";
+			this.chooseFolderButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.chooseFolderButton.UseVisualStyleBackColor = false;
+			this.chooseFolderButton.Click += new System.EventHandler(this.chooseFolderButton_Click);
+			// 
+			// folderBrowserDialog
+			// 
+			this.folderBrowserDialog.ShowNewFolderButton = false;
+			// 
+			// SourceImagesFolderControl
+			// 
+			this.Controls.Add(this.folderTextBox);
+			this.Controls.Add(this.chooseFolderButton);
+			this.Name = "SourceImagesFolderControl";
+			this.Size = new System.Drawing.Size(328, 24);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+		#endregion
+
+		
+	
+		private void chooseFolderButton_Click(object sender, System.EventArgs e)
+		{
+			// Opens the dialog at the folder currently typed in the box.
+			folderBrowserDialog.SelectedPath = folderTextBox.Text;
+			if( folderBrowserDialog.ShowDialog() != DialogResult.OK )
+			{
+				return;
+			}
+			folderTextBox.Text = folderBrowserDialog.SelectedPath;
+		}
+
+		public void SetDescription( string description )
+		{
+			folderBrowserDialog.Description = description;
+		}
+
+		public string Value
+		{
+			set
+			{
+				// An unchanged value returns early, so ValueChanged is not raised.
+				if( folderTextBox.Text == value )
+				{
+					return;
+				}
+				// Null disables the control and keeps the old text.
+				if( value == null )
+				{
+					Enabled = false;
+					return;
+				}
+				folderTextBox.Text = value;
+			}
+
+			get
+			{
+				return folderTextBox.Text;
+			}
+		}
+
+
+		public event EventHandler ValueChanged;
+
+		/// <summary>
+		/// Raised for every text change, including each keystroke, with null event arguments.
+		/// </summary>
+		private void folderTextBox_TextChanged(object sender, System.EventArgs e)
+		{
+			if( ValueChanged != null )
+			{
+				ValueChanged( this, null );
+			}
+		}
+
+	}
+
+}
