@@ -40,7 +40,7 @@ namespace RecognizedTextProcessing
 		[STAThread]
 		public static void Main()
 		{
-			System.Windows.Forms.Application.Run(RecognizedTextProcessing.My.MyProject.Forms.RecognizedTextProcessingForm);
+			System.Windows.Forms.Application.Run(DefInstance);
 		}
         public RecognizedTextProcessingForm()
             : base()
