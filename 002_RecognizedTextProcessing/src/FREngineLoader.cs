@@ -8,7 +8,7 @@ namespace RecognizedTextProcessing
 	/// Loads FREngine.dll by hand and hands out the one shared Engine object.
 	/// </summary>
 	[Microsoft.VisualBasic.CompilerServices.StandardModule()]
-	sealed class FREngineLoader
+	public sealed class FREngineLoader
 	{
 		/// <summary>
 		/// StdCall delegates for the DLL exports. The serial number is passed as a UTF-16 string.

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using RecognizedTextProcessing;
 namespace CustomLanguage
 {
 	// This sample (user form code) demonstrates working with Custom languages, using custom language
