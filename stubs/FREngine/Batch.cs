@@ -135,6 +135,11 @@ namespace FREngine
 						}
 					}
 				}
+				catch (Exception e)
+				{
+					lock (sync)
+						errors.Add("\n" + e.Message);
+				}
 				finally
 				{
 					lock (sync)

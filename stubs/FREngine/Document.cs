@@ -160,34 +160,12 @@ namespace FREngine
 		}
 	}
 
-	public partial class FRPages
+	public partial class FRPages : ItemList<FRPage>
 	{
-		private readonly List<FRPage> items = new List<FRPage>();
-
-		internal IEnumerable<FRPage> Items
+		internal new void Add(FRPage page)
 		{
-			get { return items; }
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public FRPage this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(FRPage page)
-		{
-			page.Index = items.Count;
-			items.Add(page);
-		}
-
-		internal void Clear()
-		{
-			items.Clear();
+			page.Index = Count;
+			base.Add(page);
 		}
 	}
 

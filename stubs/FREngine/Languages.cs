@@ -158,34 +158,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class BaseLanguages
+	public partial class BaseLanguages : ItemList<BaseLanguage>
 	{
-		private readonly List<BaseLanguage> items = new List<BaseLanguage>();
-
-		internal IEnumerable<BaseLanguage> Items
-		{
-			get { return items; }
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public BaseLanguage this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(BaseLanguage language)
-		{
-			items.Add(language);
-		}
-
-		internal void Clear()
-		{
-			items.Clear();
-		}
 	}
 
 	public partial class BaseLanguage
@@ -215,25 +189,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class DictionaryDescriptions
+	public partial class DictionaryDescriptions : ItemList<DictionaryDescription>
 	{
-		private readonly List<DictionaryDescription> items = new List<DictionaryDescription>();
-
-		internal IEnumerable<DictionaryDescription> Items
-		{
-			get { return items; }
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public DictionaryDescription this[int index]
-		{
-			get { return items[index]; }
-		}
-
 		public void DeleteAll()
 		{
 			items.Clear();
@@ -249,11 +206,6 @@ namespace FREngine
 		internal void AddStandard(string wordList)
 		{
 			items.Add(new DictionaryDescription(DictionaryTypeEnum.DT_StandardDictionary, wordList));
-		}
-
-		internal void Add(DictionaryDescription description)
-		{
-			items.Add(description);
 		}
 
 		internal bool Contains(string word)

@@ -15,24 +15,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class LayoutBlocks
+	public partial class LayoutBlocks : ItemList<Block>
 	{
-		private readonly List<Block> items = new List<Block>();
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public Block this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(Block block)
-		{
-			items.Add(block);
-		}
 	}
 
 	public partial class Block
@@ -107,24 +91,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class TableCells
+	public partial class TableCells : ItemList<TableCell>
 	{
-		private readonly List<TableCell> items = new List<TableCell>();
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public TableCell this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(TableCell cell)
-		{
-			items.Add(cell);
-		}
 	}
 
 	public partial class TableCell
@@ -147,24 +115,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class Paragraphs
+	public partial class Paragraphs : ItemList<Paragraph>
 	{
-		private readonly List<Paragraph> items = new List<Paragraph>();
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public Paragraph this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(Paragraph paragraph)
-		{
-			items.Add(paragraph);
-		}
 	}
 
 	public partial class Paragraph
@@ -203,24 +155,8 @@ namespace FREngine
 		}
 	}
 
-	public partial class Words
+	public partial class Words : ItemList<Word>
 	{
-		private readonly List<Word> items = new List<Word>();
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public Word this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		internal void Add(Word word)
-		{
-			items.Add(word);
-		}
 	}
 
 	public partial class Word

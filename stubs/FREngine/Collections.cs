@@ -1,0 +1,36 @@
+// Part of the stand-in for the OCR engine (namespace FREngine): the base of the collections the engine
+// hands out (a count and an indexer); the stand-in fills them.
+using System.Collections.Generic;
+
+namespace FREngine
+{
+	public class ItemList<T>
+	{
+		internal readonly List<T> items = new List<T>();
+
+		internal IEnumerable<T> Items
+		{
+			get { return items; }
+		}
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		public T this[int index]
+		{
+			get { return items[index]; }
+		}
+
+		internal void Add(T item)
+		{
+			items.Add(item);
+		}
+
+		internal void Clear()
+		{
+			items.Clear();
+		}
+	}
+}
