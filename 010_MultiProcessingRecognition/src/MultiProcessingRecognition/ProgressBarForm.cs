@@ -149,6 +149,14 @@ namespace MultiProcessingRecognition
 
 		}
 
+		private void subscribeDocument()
+		{
+			onProgressHandler = new FREngine.DIFRDocumentEvents_OnProgressEventHandler( document_OnProgress );
+			document.OnProgress += onProgressHandler;
+			onPageProcessedEventHandler = new FREngine.DIFRDocumentEvents_OnPageProcessedEventHandler( document_OnPageProcessed );
+			document.OnPageProcessed += onPageProcessedEventHandler;
+		}
+
 		private void unsubscribeDocument()
 		{
 			if( document != null )
