@@ -465,7 +465,7 @@ namespace AxFineReaderVisualComponents
             this.parent.RaiseOnOnScale(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnVisibleDocumentAreaChange(FREngine.IFRRectangle value)
+        public virtual void OnVisibleDocumentAreaChange(FREngine.FRRectangle value)
         {
             DIImageViewerEvents_OnVisibleDocumentAreaChangeEvent e = new DIImageViewerEvents_OnVisibleDocumentAreaChangeEvent(value);
             this.parent.RaiseOnOnVisibleDocumentAreaChange(this.parent, e);
@@ -485,7 +485,7 @@ namespace AxFineReaderVisualComponents
         /// This callback passes cancel by ref like OnReadPage, so the control's prior value is kept
         /// unless a handler changes it.
         /// </summary>
-        public virtual void OnReadBlocks(FREngine.IIntsCollection blocksIndices, ref bool cancel)
+        public virtual void OnReadBlocks(FREngine.IntsCollection blocksIndices, ref bool cancel)
         {
             DIImageViewerEvents_OnReadBlocksEvent e = new DIImageViewerEvents_OnReadBlocksEvent(blocksIndices, cancel);
             this.parent.RaiseOnOnReadBlocks(this.parent, e);
@@ -497,7 +497,7 @@ namespace AxFineReaderVisualComponents
             this.parent.RaiseOnOnAnalyzePage(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnAnalyzeRegion(FREngine.IRegion region, ref bool cancel)
+        public virtual void OnAnalyzeRegion(FREngine.Region region, ref bool cancel)
         {
             DIImageViewerEvents_OnAnalyzeRegionEvent e = new DIImageViewerEvents_OnAnalyzeRegionEvent(region, cancel);
             this.parent.RaiseOnOnAnalyzeRegion(this.parent, e);
@@ -514,12 +514,12 @@ namespace AxFineReaderVisualComponents
             DIImageViewerEvents_OnBlockSelectionChangedEvent e = new DIImageViewerEvents_OnBlockSelectionChangedEvent(blockIndex, selected);
             this.parent.RaiseOnOnBlockSelectionChanged(this.parent, e);
         }
-        public virtual void OnTableCellsSelected(int blockIndex, FREngine.IFRRectangle rect)
+        public virtual void OnTableCellsSelected(int blockIndex, FREngine.FRRectangle rect)
         {
             DIImageViewerEvents_OnTableCellsSelectedEvent e = new DIImageViewerEvents_OnTableCellsSelectedEvent(blockIndex, rect);
             this.parent.RaiseOnOnTableCellsSelected(this.parent, e);
         }
-        public virtual void OnToolAddBlock(FREngine.BlockTypeEnum type, FREngine.IFRRectangle blockRect, out bool cancel)
+        public virtual void OnToolAddBlock(FREngine.BlockTypeEnum type, FREngine.FRRectangle blockRect, out bool cancel)
         {
             DIImageViewerEvents_OnToolAddBlockEvent e = new DIImageViewerEvents_OnToolAddBlockEvent(type, blockRect);
             this.parent.RaiseOnOnToolAddBlock(this.parent, e);
@@ -529,13 +529,13 @@ namespace AxFineReaderVisualComponents
         /// Both blocksToChange and newRegion are the control's own references passed straight
         /// through. The change is refused only if cancel is true when the raise call returns.
         /// </summary>
-        public virtual void OnToolChangeBlockRegion(FREngine.IIntsCollection blocksToChange, FREngine.IRegion newRegion, out bool cancel)
+        public virtual void OnToolChangeBlockRegion(FREngine.IntsCollection blocksToChange, FREngine.Region newRegion, out bool cancel)
         {
             DIImageViewerEvents_OnToolChangeBlockRegionEvent e = new DIImageViewerEvents_OnToolChangeBlockRegionEvent(blocksToChange, newRegion);
             this.parent.RaiseOnOnToolChangeBlockRegion(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnDeleteBlocks(FREngine.IIntsCollection blocksToDelete, out bool cancel)
+        public virtual void OnDeleteBlocks(FREngine.IntsCollection blocksToDelete, out bool cancel)
         {
             DIImageViewerEvents_OnDeleteBlocksEvent e = new DIImageViewerEvents_OnDeleteBlocksEvent(blocksToDelete);
             this.parent.RaiseOnOnDeleteBlocks(this.parent, e);
@@ -547,7 +547,7 @@ namespace AxFineReaderVisualComponents
             this.parent.RaiseOnOnToolChangeTable(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnToolEraseRect(FREngine.IFRRectangle rect, int pageIndex, out bool cancel)
+        public virtual void OnToolEraseRect(FREngine.FRRectangle rect, int pageIndex, out bool cancel)
         {
             DIImageViewerEvents_OnToolEraseRectEvent e = new DIImageViewerEvents_OnToolEraseRectEvent(rect, pageIndex);
             this.parent.RaiseOnOnToolEraseRect(this.parent, e);
@@ -588,31 +588,31 @@ namespace AxFineReaderVisualComponents
             DIImageViewerEvents_OnSelectToolEvent e = new DIImageViewerEvents_OnSelectToolEvent(selectedTool);
             this.parent.RaiseOnOnSelectTool(this.parent, e);
         }
-        public virtual void OnEditImages(FREngine.IIntsCollection pageIndices, FineReaderVisualComponents.MenuItemEnum menuItem, out bool cancel)
+        public virtual void OnEditImages(FREngine.IntsCollection pageIndices, FineReaderVisualComponents.MenuItemEnum menuItem, out bool cancel)
         {
             DIImageViewerEvents_OnEditImagesEvent e = new DIImageViewerEvents_OnEditImagesEvent(pageIndices, menuItem);
             this.parent.RaiseOnOnEditImages(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnCorrectResolution(FREngine.IIntsCollection pageIndices, int newResolution, out bool cancel)
+        public virtual void OnCorrectResolution(FREngine.IntsCollection pageIndices, int newResolution, out bool cancel)
         {
             DIImageViewerEvents_OnCorrectResolutionEvent e = new DIImageViewerEvents_OnCorrectResolutionEvent(pageIndices, newResolution);
             this.parent.RaiseOnOnCorrectResolution(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnCropImages(FREngine.IIntsCollection pageIndices, FREngine.IFRRectangle rect, out bool cancel)
+        public virtual void OnCropImages(FREngine.IntsCollection pageIndices, FREngine.FRRectangle rect, out bool cancel)
         {
             DIImageViewerEvents_OnCropImagesEvent e = new DIImageViewerEvents_OnCropImagesEvent(pageIndices, rect);
             this.parent.RaiseOnOnCropImages(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnSplitImages(FREngine.IIntsCollection pageIndices, FREngine.IRegionsCollection regions, out bool cancel)
+        public virtual void OnSplitImages(FREngine.IntsCollection pageIndices, FREngine.RegionsCollection regions, out bool cancel)
         {
             DIImageViewerEvents_OnSplitImagesEvent e = new DIImageViewerEvents_OnSplitImagesEvent(pageIndices, regions);
             this.parent.RaiseOnOnSplitImages(this.parent, e);
             cancel = e.cancel;
         }
-        public virtual void OnCorrectPerspective(int pageIndex, FREngine.IPoint topLeft, FREngine.IPoint topRight, FREngine.IPoint bottomRight, FREngine.IPoint bottomLeft, out bool cancel)
+        public virtual void OnCorrectPerspective(int pageIndex, FREngine.Point topLeft, FREngine.Point topRight, FREngine.Point bottomRight, FREngine.Point bottomLeft, out bool cancel)
         {
             DIImageViewerEvents_OnCorrectPerspectiveEvent e = new DIImageViewerEvents_OnCorrectPerspectiveEvent(pageIndex, topLeft, topRight, bottomRight, bottomLeft);
             this.parent.RaiseOnOnCorrectPerspective(this.parent, e);
