@@ -22,6 +22,28 @@ namespace AxFineReaderVisualComponents
         public AxTextValidator() : base("747726ad-8723-40ac-b8e2-b868af510ee8") 
         {
         }
+        
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [DispId(1)]
+        public virtual FREngine.FRDocument FRDocument
+        {
+            get
+            {
+                if (ocx == null)
+                {
+                    throw new AxHost.InvalidActiveXStateException("FRDocument", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return ocx.FRDocument;
+            }
+            set
+            {
+                if (ocx == null)
+                {
+                    throw new AxHost.InvalidActiveXStateException("FRDocument", AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                ocx.FRDocument = value;
+            }
+        }
 
         public event DITextValidatorEvents_OnKeyDownEventHandler OnKeyDown;
 

@@ -94,6 +94,7 @@ namespace FineReaderVisualComponents
 
 	public partial interface ITextValidator
 	{
+		FREngine.FRDocument FRDocument { get; set; }
 	}
 
 	/// <summary>Keeps what the program hands it: the viewers it synchronizes, their document, the
