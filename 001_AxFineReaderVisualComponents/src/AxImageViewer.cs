@@ -24,7 +24,6 @@ namespace AxFineReaderVisualComponents
         }
         
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DispId(1)]
         public virtual bool Locked
         {
             get

@@ -23,8 +23,8 @@ namespace AxFineReaderVisualComponents
         {
         }
         
+        [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [DispId(1)]
         public virtual FREngine.FRDocument FRDocument
         {
             get
