@@ -97,7 +97,8 @@ namespace Tests
 			File.WriteAllText(Path.Combine(images, "notes.txt"), "The harbour lights shine at night.");
 			using (MultiProcessingRecognitionForm form = openForm(true))
 			{
-				int messages = 0;
+				// A message box may outlive one tick, so each window is counted once.
+				HashSet<Form> messages = new HashSet<Form>();
 				using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
 				{
 					closer.Tick += (sender, e) =>
@@ -105,14 +106,14 @@ namespace Tests
 						foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
 							if (open != form)
 							{
-								messages++;
+								messages.Add(open);
 								open.Close();
 							}
 					};
 					closer.Start();
 					form.startButton.PerformClick();
 				}
-				Assert.Equal(1, messages);
+				Assert.Single(messages);
 				Assert.Null(form.progressBar);
 				Assert.Empty(form.testSettings.TestResults);
 			}
