@@ -412,7 +412,9 @@ namespace BatchProcessingRecognition
 
 		private void changeUIAfterProcessing()
 		{
-			progressBar.Close();
+			// Disposed rather than closed: Cancel disables the progress form, and under Mono Close does
+			// nothing on a disabled form.
+			progressBar.Dispose();
 			progressBar = null;
 			Enabled = true;
 			BringToFront();

@@ -406,7 +406,9 @@ namespace MultiProcessingRecognition
 
 		private void ChangeUIAfterProcessing( object sender, EventArgs args )
 		{
-			progressBar.Close();
+			// Disposed rather than closed: Cancel disables the progress form, and under Mono Close does
+			// nothing on a disabled form.
+			progressBar.Dispose();
 			progressBar = null;
 			Enabled = true;
 			BringToFront();
