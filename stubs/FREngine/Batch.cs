@@ -76,6 +76,7 @@ namespace FREngine
 		public void Start(IImageSource imageSource, IAsyncProcessingCallback asyncCallback, PrepareImageMode prepareImageMode, PageProcessingParams pageProcessingParams, object fileProcessingParams)
 		{
 			TextLanguage language = (pageProcessingParams ?? new PageProcessingParams()).RecognizerParams.TextLanguage;
+			bool correctOrientation = pageProcessingParams != null && pageProcessingParams.PagePreprocessingParams.CorrectOrientation;
 			if (store != null)
 				store.Close();
 			store = new FRDocument(engine);
@@ -120,6 +121,8 @@ namespace FREngine
 							{
 								try
 								{
+									if (correctOrientation)
+										page.CorrectOrientation();
 									page.Recognize(language);
 								}
 								finally
