@@ -154,7 +154,7 @@ namespace FREngine
 
 		internal static string Format(double[] features)
 		{
-			return string.Join(" ", features.Select(f => f.ToString("R", CultureInfo.InvariantCulture)));
+			return string.Join(" ", features.Select(f => f.ToString("0.######", CultureInfo.InvariantCulture)));
 		}
 
 		internal static double[] Parse(string features)
