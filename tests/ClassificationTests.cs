@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -108,6 +110,22 @@ namespace Tests
 			Assert.Equal(9, classes.Count);
 			foreach (KeyValuePair<string, string> page in classes)
 				Assert.StartsWith(page.Value, page.Key);
+		}
+
+		[Fact]
+		public void WithOrientationCorrectionAPageOnItsSideIsClassifiedAsUpright()
+		{
+			setUp(true);
+			string folder = Path.Combine(userData, "turned");
+			Directory.CreateDirectory(folder);
+			using (Bitmap page = new Bitmap(sample("Invoice1").Replace('\\', '/')))
+			{
+				page.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				page.Save(Path.Combine(folder, "Invoice1.png"), ImageFormat.Png);
+			}
+			Assert.Equal("Article", classify(folder)["Invoice1.png"]);
+			tools.IsCorrectOrientation = true;
+			Assert.Equal("Invoice", classify(folder)["Invoice1.png"]);
 		}
 
 		[Fact]

@@ -898,6 +898,11 @@ namespace Classification
 
         TrainClassifier.TrainClassifierWindow window;
 
+        /// <summary>
+        /// Errors of the last training, kept for the training window.
+        /// </summary>
+        List<string> trainingErrors;
+
         private void StartTraining()
         {
             // Only one training window may be open at a time; trainWindowClosed clears this field.
@@ -918,7 +923,7 @@ namespace Classification
             SetupClassificationTools(false);
 
             window = new TrainClassifier.TrainClassifierWindow(this);
-            window.SetErrors(backgroundWorker.GetErrors());
+            window.SetErrors(trainingErrors);
             window.Closed += trainWindowClosed;
             window.Owner = this;
             window.ShowDialog();
@@ -1032,9 +1037,10 @@ namespace Classification
             // worker thread, whose job it is waiting for.
             manualResetEvent.WaitOne();
 
-            if (backgroundWorker.GetErrors() != null)
+            // The adder's own errors: it signals before the worker has taken them over.
+            if (imagesAdder.GetErrors() != null)
             {
-                throw new Exception(backgroundWorker.GetErrors()[0]);
+                throw new Exception(imagesAdder.GetErrors()[0]);
             }
         }
 
@@ -1138,6 +1144,8 @@ namespace Classification
             // classes.
             if (oldState == ProcessingState.Training)
             {
+                // Copied before the class list is read: that job clears the worker's error list.
+                trainingErrors = backgroundWorker.GetErrors() == null ? null : new List<string>(backgroundWorker.GetErrors());
                 resultsPanel.Children.Clear();
                 foundClasses.Clear();
 
