@@ -179,23 +179,11 @@ namespace FREngine
 		public string Language { get; set; }
 	}
 
-	public partial class StringsCollection : IEnumerable<string>
+	public partial class StringsCollection : ItemList<string>, IEnumerable<string>
 	{
-		private readonly List<string> items;
-
 		internal StringsCollection(IEnumerable<string> items)
 		{
-			this.items = items.ToList();
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public string this[int index]
-		{
-			get { return items[index]; }
+			this.items.AddRange(items);
 		}
 
 		public IEnumerator<string> GetEnumerator()
@@ -311,18 +299,11 @@ namespace FREngine
 		}
 	}
 
-	public partial class ClassificationTrainerErrors : IEnumerable<ClassificationTrainerError>
+	public partial class ClassificationTrainerErrors : ItemList<ClassificationTrainerError>, IEnumerable<ClassificationTrainerError>
 	{
-		private readonly List<ClassificationTrainerError> items;
-
 		internal ClassificationTrainerErrors(IEnumerable<ClassificationTrainerError> items)
 		{
-			this.items = items.ToList();
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
+			this.items.AddRange(items);
 		}
 
 		public IEnumerator<ClassificationTrainerError> GetEnumerator()
@@ -378,23 +359,11 @@ namespace FREngine
 		}
 	}
 
-	public partial class ClassificationClasses
+	public partial class ClassificationClasses : ItemList<ClassificationClass>
 	{
-		private readonly List<ClassificationClass> items;
-
 		internal ClassificationClasses(IEnumerable<ClassificationClass> items)
 		{
-			this.items = items.ToList();
-		}
-
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		public ClassificationClass this[int index]
-		{
-			get { return items[index]; }
+			this.items.AddRange(items);
 		}
 	}
 
