@@ -41,8 +41,7 @@ namespace Tests
 			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
 			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new FREngine.Engine());
 			typeof(ClassificationTools).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tools, loader);
-			foreach (string field in new[] { "userDataRootDirPath", "userDataBackupDirPath" })
-				typeof(DataFileManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(userData, field));
+			typeof(DataFileManager).GetField("userDataRootDirPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(userData, "User"));
 			tools.IsCorrectOrientation = false;
 		}
 
