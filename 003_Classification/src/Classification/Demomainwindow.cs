@@ -766,8 +766,7 @@ namespace Classification
         {
             try
             {
-                // The property returns Idle(), so despite its name this returns when the worker is
-                // idle and resets only while a job is running.
+                // A folder typed while a job runs leaves that job's results in place.
                 if (isWorkerThreadRunning)
                 {
                     return;
@@ -1157,7 +1156,7 @@ namespace Classification
         {
             get 
             { 
-                return backgroundWorker.Idle(); 
+                return !backgroundWorker.Idle(); 
             }
         }
 
