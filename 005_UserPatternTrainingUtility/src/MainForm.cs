@@ -39,6 +39,36 @@ namespace UserPatternTrainingUtility {
             }
         }
 
+        /// <summary>
+        /// Creates the engine loader (the engine is loaded later, from the settings) and the
+        /// synchronizer of the three viewers, and attaches the viewers' handlers.
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e) {
+            try {
+                EngineLoader = EngineLoader.CreateEmpty();
+                Application.ApplicationExit += new EventHandler(application_onExit);
+                Synchronizer = new ComponentSynchronizer();
+                Synchronizer.ImageViewer = (IImageViewer)imageViewer.GetOcx();
+                Synchronizer.DocumentViewer = (IDocumentViewer)documentViewer.GetOcx();
+                Synchronizer.TextEditor = (ITextEditor)textEditor.GetOcx();
+                imageViewerProgressEventHandler = new DIImageViewerEvents_OnProgressEventHandler(viewers_OnProgress);
+                Synchronizer.ImageViewer.OnProgress += imageViewerProgressEventHandler;
+                imageViewerRecognizeBlocksEventHandler = new DIImageViewerEvents_OnReadBlocksEventHandler(imageViewer_OnRecognizeBlocks);
+                Synchronizer.ImageViewer.OnReadBlocks += imageViewerRecognizeBlocksEventHandler;
+                imageViewerRecognizePageEventHandler = new DIImageViewerEvents_OnReadPageEventHandler(imageViewer_OnRecognizePage);
+                Synchronizer.ImageViewer.OnReadPage += imageViewerRecognizePageEventHandler;
+                documentViewerProgressEventHandler = new DIDocumentViewerEvents_OnProgressEventHandler(viewers_OnProgress);
+                Synchronizer.DocumentViewer.OnProgress += documentViewerProgressEventHandler;
+                documentViewerReadPagesEventHandler = new DIDocumentViewerEvents_OnReadPagesEventHandler(documentViewer_OnReadPages);
+                Synchronizer.DocumentViewer.OnReadPages += documentViewerReadPagesEventHandler;
+                removeButtonsFromToolbar();
+                this.enableCommands(false);
+            }
+            catch (Exception error) {
+                this.showError(error);
+            }
+        }
+
         private void MainForm_Shown(object sender, EventArgs e) {
             // When this setting is on, the settings dialog is shown as soon as the form first
             // appears.
@@ -260,6 +290,30 @@ namespace UserPatternTrainingUtility {
                 return false;
             }
             return true; 
+        }
+
+        /// <summary>
+        /// Recognizes the open document as the viewers' read commands do: the pattern settings are
+        /// applied first, then the document is processed with the synchronizer's parameters.
+        /// </summary>
+        private void recognizeButton_Click(object sender, EventArgs e) {
+            if (!this.showUserPatternsDialog()) {
+                return;
+            }
+            FRDocument document = Document;
+            this.enableBasicButtons(false);
+            recognizeButton.Enabled = false;
+            document.OnProgress += document_OnProgress;
+            try {
+                document.Process(Synchronizer.ProcessingParams);
+            }
+            catch (Exception error) {
+                this.showError(error);
+            }
+            document.OnProgress -= document_OnProgress;
+            // A close during recognition leaves the button off.
+            recognizeButton.Enabled = hasOpenDocument;
+            this.enableBasicButtons(true);
         }
 
         private void closeDocumentsButton_Click(object sender, EventArgs e) {

@@ -40,7 +40,23 @@ namespace Sample
 			load(FreConfig.GetDllFolder(), FreConfig.GetDeveloperSN());
 		}
 
+		/// <summary>Creates a loader with nothing loaded; Load loads the engine later.</summary>
+		public static EngineLoader CreateEmpty()
+		{
+			return new EngineLoader(true);
+		}
+
+		private EngineLoader(bool empty)
+		{
+		}
+
 		public FREngine.Engine Engine { get; private set; }
+
+		/// <summary>Loads the engine from the given folder and hands it the project ID.</summary>
+		public void Load(string engineLocation, string projectId)
+		{
+			load(engineLocation, projectId);
+		}
 
 		private void load(string dllFolder, string serialNumber)
 		{
