@@ -10,7 +10,7 @@ internal class FreConfig
 	static private string GetValueString (string valueName)
 	{
 		RegistryKey key = Registry.LocalMachine.OpenSubKey (
-			 "Software\\TORLATIX\\SDK\\11\\FineReader Engine\\Samples\\");
+			 "Software\\ABBYY\\SDK\\11\\FineReader Engine\\Samples\\");
 		// A missing key or a missing value both throw a plain Exception with the same message.
 		if (key == null)
 			throw new Exception( "Error in registry.");

@@ -1,6 +1,8 @@
 // Part of the stand-in for the OCR engine (namespace FREngine): export of a recognized document. Text is
-// written from the pages' layouts; a PDF is made by tesseract's PDF renderer from the page images.
+// written from the pages' layouts; a PDF is made by tesseract's PDF renderer from the page pictures the PDF
+// export parameters ask for (PdfExport.cs).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -34,11 +36,23 @@ namespace FREngine
 		{
 			if (pages.Count == 0)
 				throw new InvalidOperationException("The document has no pages to export.");
+			// The page pictures as the parameters say; tesseract takes the resolution of the first.
+			PDFExportParams pdfParams = exportParams as PDFExportParams ?? new PDFExportParams();
+			List<string> pictures = new List<string>();
+			float dpi = 0, pageDpi;
+			foreach (FRPage page in pages.Items)
+			{
+				pictures.Add(pdfParams.PagePicture(page, Folder, out pageDpi));
+				dpi = dpi == 0 ? pageDpi : dpi;
+				if (RaiseProgress(pictures.Count * 100 / pages.Count))
+					throw new OperationCanceledException("The operation was cancelled.");
+			}
 			string list = Path.Combine(Folder, "pages.txt");
-			File.WriteAllLines(list, pages.Items.Select(p => p.ImagePath));
+			File.WriteAllLines(list, pictures);
 			string outBase = path.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? path.Substring(0, path.Length - 4) : path;
 			TextLanguage language = pages.Items.Select(p => p.Language).FirstOrDefault(l => l != null) ?? new RecognizerParams().TextLanguage;
-			Tesseract.Run(Tesseract.Quote(list) + " " + Tesseract.Quote(outBase) + " -l " + language.TesseractLanguages + " pdf", null);
+			Tesseract.Run(Tesseract.Quote(list) + " " + Tesseract.Quote(outBase) + " -l " + language.TesseractLanguages
+				+ " --dpi " + (int)Math.Round(dpi) + " " + pdfParams.RendererOptions + " pdf", null);
 			if (outBase + ".pdf" != path)
 				File.Move(outBase + ".pdf", path);
 		}

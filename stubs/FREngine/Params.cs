@@ -3,11 +3,12 @@ namespace FREngine
 {
 	public partial class DocumentProcessingParams
 	{
-		private readonly PageProcessingParams pageProcessingParams = new PageProcessingParams();
+		private PageProcessingParams pageProcessingParams = new PageProcessingParams();
 
 		public PageProcessingParams PageProcessingParams
 		{
 			get { return pageProcessingParams; }
+			set { pageProcessingParams = value; }
 		}
 
 		public bool PerformSynthesis { get; set; } = true;

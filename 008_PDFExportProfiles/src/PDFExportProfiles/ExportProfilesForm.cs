@@ -982,7 +982,7 @@ namespace PDFExportProfiles
                 document.AddImageFile(testSettings.SourceImageFile, null, null);
 
                 // Process document.
-                progressBar.SetCurrentAction(testNumber, PageProcessingStageEnum.PPS_RecognitionAndFormatting);
+                progressBar.SetCurrentAction(testNumber, PageProcessingStageEnum.PPS_Recognition);
                 document.Process(docProcessingParams);
 
                 // Synthesize document.
@@ -1063,8 +1063,9 @@ namespace PDFExportProfiles
         /// <param name="exportParams">Formatted export params</param>
         private void perfomProcessing(PageProcessingParams pageProcessingParams, PDFExportParams exportParams)
         {
-            // Stage order is MaxQuality, MinSize, Balanced, MaxSpeed. Both the progress index
-            // passed to TestStage and the TestResults slots depend on this order.
+            // Stage order is MaxQuality, MaxSpeed, MinSize, Balanced: the progress window's labels
+            // and the result links follow it. Both the progress index passed to TestStage and the
+            // TestResults slots depend on this order.
             TestItem[] testItem = new TestItem[4];
 
             // Settings for different PES profiles
@@ -1074,15 +1075,15 @@ namespace PDFExportProfiles
             // stage are finalized before the next export starts.
             GC.WaitForPendingFinalizers();
 
-            exportParams.Scenario = PDFExportScenarioEnum.PES_MinSize;
+            exportParams.Scenario = PDFExportScenarioEnum.PES_MaxSpeed;
             testItem[1] = TestStage(1, pageProcessingParams, exportParams);
             GC.WaitForPendingFinalizers();
 
-            exportParams.Scenario = PDFExportScenarioEnum.PES_Balanced;
+            exportParams.Scenario = PDFExportScenarioEnum.PES_MinSize;
             testItem[2] = TestStage(2, pageProcessingParams, exportParams);
             GC.WaitForPendingFinalizers();
 
-            exportParams.Scenario = PDFExportScenarioEnum.PES_MaxSpeed;
+            exportParams.Scenario = PDFExportScenarioEnum.PES_Balanced;
             testItem[3] = TestStage(3, pageProcessingParams, exportParams);
             GC.WaitForPendingFinalizers();
 
@@ -1149,8 +1150,14 @@ namespace PDFExportProfiles
                     // Process only by PES, without Sample Profiling
                     perfomProcessing(pageProcessingParams, pdfExpParams);
 
-                    // Notify the window that the test is complete to show the charts
-                    SendMessage(this.handle, ExportProfilesForm.WM_SHOW_CHARTS, 0, 0);
+                    // Notify the window that the test is complete to show the charts. The message is
+                    // handed to WndProc on the UI thread, as SendMessage would (under Mono, user32's
+                    // SendMessage reaches no window).
+                    Invoke(new MethodInvoker(delegate
+                    {
+                        Message message = Message.Create(new IntPtr(this.handle), ExportProfilesForm.WM_SHOW_CHARTS, IntPtr.Zero, IntPtr.Zero);
+                        WndProc(ref message);
+                    }));
                 }
                 catch (Exception exception)
                 {

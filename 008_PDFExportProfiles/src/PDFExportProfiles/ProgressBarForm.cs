@@ -141,6 +141,14 @@ namespace PDFExportProfiles
 				subscribeDocument();
 		}
 
+		private void subscribeDocument()
+		{
+			onProgressHandler = new FREngine.DIFRDocumentEvents_OnProgressEventHandler(document_OnProgress);
+			onPageProcessedEventHandler = new FREngine.DIFRDocumentEvents_OnPageProcessedEventHandler(document_OnPageProcessed);
+			document.OnProgress += onProgressHandler;
+			document.OnPageProcessed += onPageProcessedEventHandler;
+		}
+
 		private void unsubscribeDocument()
 		{
 			if (document != null) 
