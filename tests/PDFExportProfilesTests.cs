@@ -80,6 +80,7 @@ namespace Tests
 			// Each scenario writes the page otherwise.
 			Assert.Equal(4, results.Skip(1).Select(r => r.size).Distinct().Count());
 			// The next start restores the image, the languages and the results.
+			Assert.True(File.Exists(settingsFile));
 			using (ExportProfilesForm form = openForm(true))
 			{
 				TestSettings restored = get<TestSettings>(form, "testSettings");
