@@ -1185,8 +1185,10 @@ namespace PDFExportProfiles
         /// <param name="args">Event arguments</param>
         private void ChangeUIAfterProcessing(object sender, EventArgs args)
 		{
-			// The progress window is recreated on each Start click, so the field is cleared here.
-			progressBar.Close();
+			// The progress window is recreated on each Start click, so the field is cleared here. It is
+			// disposed rather than closed: Cancel disables it, and under Mono Close does nothing on a
+			// disabled form.
+			progressBar.Dispose();
 			progressBar = null;
 			// Re-enables the form that startButton_Click disabled for the duration of the run.
 			Enabled = true;
