@@ -227,7 +227,11 @@ namespace FREngine
 				lock (sync)
 				{
 					if (sourceDone && nextResult >= results.Count && errors.Count == 0)
+					{
+						// Every page has been handed back: their page images are no longer needed.
+						store.Close();
 						return null;
+					}
 				}
 			}
 		}
