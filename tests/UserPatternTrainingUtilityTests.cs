@@ -100,6 +100,9 @@ namespace Tests
 		public void OpenRecognizeAndCloseTheDocument()
 		{
 			string imagesFolder = Settings.Default.ImagesFolder;
+			// The dialog starts in the saved folder, which an earlier run may have left pointing at a
+			// folder that is gone (Mono's dialog then takes no answer).
+			Settings.Default.ImagesFolder = Path.GetTempPath();
 			using (MainForm form = createForm(out Engine engine))
 			{
 				answer(field<OpenFileDialog>(form, "openDocumentsDialog"), demoImage);
