@@ -26,7 +26,8 @@ test)
 	runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net472*' | head -1)"
 	log="$root/.run/test.log"
 	status=0
-	x mono "$runner" "$root/tests/bin/Debug/Tests.dll" -parallel none "${@:2}" 2>&1 | tee "$log" || status=$?
+	# A modal window that no test closes would block the run: it is ended after half an hour.
+	x timeout 1800 mono "$runner" "$root/tests/bin/Debug/Tests.dll" -parallel none "${@:2}" 2>&1 | tee "$log" || status=$?
 	# The plain closing line: passed and failed counts from the runner's summary.
 	grep -E "Tests  Total:" "$log" | tail -1 | sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' |
 		awk '{ printf "%d passed, %d failed, %d skipped\n", $1 - $2 - $3 - $4, $2 + $3, $4 }'
