@@ -13,10 +13,7 @@ namespace FREngine
 		{
 			if (format != FileExportFormatEnum.FEF_TextUnicodeDefaults)
 				throw new NotSupportedException("The export format " + format + " is not supported for a page.");
-			string path = Paths.Local(fileName);
-			if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
-				throw new DirectoryNotFoundException("Cannot export to " + fileName + ": the folder does not exist.");
-			File.WriteAllText(path, PlainText, Encoding.Unicode);
+			File.WriteAllText(Paths.ExportTarget(fileName), PlainText, Encoding.Unicode);
 		}
 	}
 }

@@ -177,12 +177,13 @@ namespace FREngine
 	{
 		private Layout layout = new Layout();
 
-		internal FRPage(string imagePath, string sourceImagePath, int width, int height)
+		internal FRPage(string imagePath, string sourceImagePath, int width, int height, float resolution)
 		{
 			ImagePath = imagePath;
 			SourceImagePath = sourceImagePath;
 			Width = width;
 			Height = height;
+			Resolution = resolution;
 		}
 
 		/// <summary>The PNG file of the page that recognition reads.</summary>
@@ -193,6 +194,9 @@ namespace FREngine
 		internal int Width { get; private set; }
 
 		internal int Height { get; private set; }
+
+		/// <summary>Dots per inch of the source image (300 where the file gives none).</summary>
+		internal float Resolution { get; private set; }
 
 		internal TextLanguage Language { get; private set; }
 
@@ -241,9 +245,10 @@ namespace FREngine
 					if (frames > 1)
 						image.SelectActiveFrame(FrameDimension.Page, i);
 					string pagePath = Path.Combine(document.Folder, Guid.NewGuid().ToString("N") + ".png");
+					float resolution = image.HorizontalResolution > 1 ? image.HorizontalResolution : 300;
 					using (Bitmap page = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb))
 					{
-						page.SetResolution(image.HorizontalResolution > 1 ? image.HorizontalResolution : 300, image.VerticalResolution > 1 ? image.VerticalResolution : 300);
+						page.SetResolution(resolution, image.VerticalResolution > 1 ? image.VerticalResolution : 300);
 						using (Graphics g = Graphics.FromImage(page))
 						{
 							g.Clear(Color.White);
@@ -251,7 +256,7 @@ namespace FREngine
 						}
 						page.Save(pagePath, ImageFormat.Png);
 					}
-					result.Add(new FRPage(pagePath, path, image.Width, image.Height) { Index = i });
+					result.Add(new FRPage(pagePath, path, image.Width, image.Height, resolution) { Index = i });
 				}
 			}
 			return result;

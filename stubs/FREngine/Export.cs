@@ -13,10 +13,7 @@ namespace FREngine
 	{
 		public void Export(string fileName, FileExportFormatEnum format, object exportParams)
 		{
-			string path = Paths.Local(fileName);
-			string dir = Path.GetDirectoryName(Path.GetFullPath(path));
-			if (!Directory.Exists(dir))
-				throw new DirectoryNotFoundException("Cannot export to " + fileName + ": the folder does not exist.");
+			string path = Paths.ExportTarget(fileName);
 			switch (format)
 			{
 				case FileExportFormatEnum.FEF_TextUnicodeDefaults:

@@ -318,5 +318,14 @@ namespace FREngine
 				return path;
 			return path.Replace('\\', '/');
 		}
+
+		/// <summary>The local path of a file to export; its folder must exist.</summary>
+		internal static string ExportTarget(string fileName)
+		{
+			string path = Local(fileName);
+			if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
+				throw new DirectoryNotFoundException("Cannot export to " + fileName + ": the folder does not exist.");
+			return path;
+		}
 	}
 }

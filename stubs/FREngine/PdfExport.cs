@@ -65,8 +65,7 @@ namespace FREngine
 		/// <summary>Writes the picture of a page as this export puts it into the PDF; gives its path and resolution.</summary>
 		internal string PagePicture(FRPage page, string folder, out float dpi)
 		{
-			using (Image sourceImage = Image.FromFile(page.SourceImagePath))
-				dpi = sourceImage.HorizontalResolution > 1 ? sourceImage.HorizontalResolution : 300;
+			dpi = page.Resolution;
 			if (Scenario == PDFExportScenarioEnum.PES_MaxSpeed)
 				return page.ImagePath;
 			float scale = 1;
