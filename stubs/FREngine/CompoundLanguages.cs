@@ -1,5 +1,5 @@
 // Part of the stand-in for the OCR engine (namespace FREngine): a text language made of several predefined
-// languages, named in one comma-separated list (as 010 MultiProcessingRecognition builds it).
+// languages, named in one comma-separated list (as 006, 008 and 010 build it).
 using System;
 
 namespace FREngine
