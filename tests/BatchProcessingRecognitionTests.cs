@@ -35,15 +35,54 @@ namespace Tests
 			string images = Path.Combine(folder, "images");
 			Directory.CreateDirectory(images);
 			for (int i = 0; i < pages.Length; i++) {
-				using (Bitmap page = new Bitmap(1200, 300, PixelFormat.Format24bppRgb))
-				using (Graphics g = Graphics.FromImage(page))
-				using (Font font = new Font("DejaVu Sans", 40)) {
-					g.Clear(Color.White);
-					g.DrawString(pages[i], font, Brushes.Black, 40, 100);
+				using (Bitmap page = drawPage(pages[i])) {
 					page.Save(Path.Combine(images, "page" + (i + 1) + ".png"), ImageFormat.Png);
 				}
 			}
 			return images;
+		}
+
+		private static Bitmap drawPage(string text)
+		{
+			Bitmap page = new Bitmap(1200, 300, PixelFormat.Format24bppRgb);
+			using (Graphics g = Graphics.FromImage(page))
+			using (Font font = new Font("DejaVu Sans", 40)) {
+				g.Clear(Color.White);
+				g.DrawString(text, font, Brushes.Black, 40, 100);
+			}
+			return page;
+		}
+
+		/// <summary>
+		/// An uncompressed RGB TIFF with one page for each text (Mono's encoder writes a single page only).
+		/// </summary>
+		private static void saveTiff(string path, params string[] pages)
+		{
+			using (BinaryWriter writer = new BinaryWriter(File.Create(path))) {
+				writer.Write(new byte[] { 0x49, 0x49, 42, 0, 8, 0, 0, 0 });
+				for (int p = 0; p < pages.Length; p++)
+				using (Bitmap page = drawPage(pages[p])) {
+					uint bitsOffset = (uint)writer.BaseStream.Position + 2 + 9 * 12 + 4;
+					uint pixelsOffset = bitsOffset + 6, size = (uint)(page.Width * page.Height * 3);
+					writer.Write((ushort)9);
+					// Width, height, 8 bits per sample, no compression, RGB, strip, 3 samples, rows, bytes.
+					foreach (uint[] entry in new[] { new uint[] { 256, 4, 1, (uint)page.Width }, new uint[] { 257, 4, 1, (uint)page.Height },
+						new uint[] { 258, 3, 3, bitsOffset }, new uint[] { 259, 3, 1, 1 }, new uint[] { 262, 3, 1, 2 }, new uint[] { 273, 4, 1, pixelsOffset },
+						new uint[] { 277, 3, 1, 3 }, new uint[] { 278, 4, 1, (uint)page.Height }, new uint[] { 279, 4, 1, size } }) {
+						writer.Write((ushort)entry[0]);
+						writer.Write((ushort)entry[1]);
+						writer.Write(entry[2]);
+						writer.Write(entry[3]);
+					}
+					writer.Write(p + 1 < pages.Length ? pixelsOffset + size : 0);
+					writer.Write(new byte[] { 8, 0, 8, 0, 8, 0 });
+					for (int y = 0; y < page.Height; y++)
+					for (int x = 0; x < page.Width; x++) {
+						Color color = page.GetPixel(x, y);
+						writer.Write(new[] { color.R, color.G, color.B });
+					}
+				}
+			}
 		}
 
 		/// <summary>The form shown and initialized with the stand-in engine where its loader keeps it.</summary>
@@ -82,7 +121,9 @@ namespace Tests
 		[Fact]
 		public void StartRecognizesTheFolderWithOneProcessThenWithTheEnginesCount()
 		{
-			string images = makeImages("Page one of the batch", "Page two of the batch", "Page three of the batch");
+			// The second image has two pages: the progress form counts pages, not files.
+			string images = makeImages("Page one of the batch");
+			saveTiff(Path.Combine(images, "page2.tif"), "Page two of the batch", "Page three of the batch");
 			string results = Path.Combine(folder, "results");
 			string shown;
 			using (BatchProcessingRecognitionForm form = openForm()) {
@@ -96,11 +137,11 @@ namespace Tests
 			Assert.StartsWith("Cores: auto. ", lines[1]);
 			Assert.All(lines, line => Assert.True(decimal.Parse(line.Split(' ')[2]) > 0, line));
 
-			Assert.Equal(new[] { "page1.png_1.txt", "page2.png_1.txt", "page3.png_1.txt" },
+			Assert.Equal(new[] { "page1.png_1.txt", "page2.tif_1.txt", "page2.tif_2.txt" },
 				Directory.GetFiles(results).Select(Path.GetFileName).OrderBy(n => n));
 			Assert.Contains("one", File.ReadAllText(Path.Combine(results, "page1.png_1.txt")));
-			Assert.Contains("two", File.ReadAllText(Path.Combine(results, "page2.png_1.txt")));
-			Assert.Contains("three", File.ReadAllText(Path.Combine(results, "page3.png_1.txt")));
+			Assert.Contains("two", File.ReadAllText(Path.Combine(results, "page2.tif_1.txt")));
+			Assert.Contains("three", File.ReadAllText(Path.Combine(results, "page2.tif_2.txt")));
 
 			// The settings are saved: the next start shows the folders and the results again.
 			using (BatchProcessingRecognitionForm form = openForm()) {

@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -352,7 +355,8 @@ namespace BatchProcessingRecognition
 		private TestItem testStage(int testIndex, int processesCount, string[] imageFiles, PageProcessingParams pageProcessingParams)
 		{
 			progressBar.SetTestIndex(testIndex);
-			progressBar.SetTotalPagesCount(imageFiles.Length);
+			// The progress form counts pages, and each page of a multi-page image is one.
+			progressBar.SetTotalPagesCount(imageFiles.Sum(file => { using (Image image = Image.FromFile(file)) return image.GetFrameCount(FrameDimension.Page); }));
 			progressBar.SetProcessesCount(processesCount);
 			progressBar.SetCurrentAction(PageProcessingStageEnum.PPS_OPEN);
 
