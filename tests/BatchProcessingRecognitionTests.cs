@@ -152,6 +152,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheWindowClosesAfterTheLoadersError()
+		{
+			// The loader cannot load an engine on this machine.
+			using (BatchProcessingRecognitionForm form = new BatchProcessingRecognitionForm()) {
+				Assert.StartsWith("Error loading the engine.", Assert.Single(EngineSetup.ShowUntilClosed(form)));
+				Assert.False(form.Visible);
+			}
+		}
+
+		[Fact]
 		public void CancelStopsTheSourceAndSkipsTheSecondRun()
 		{
 			ImageSourceCallback source = new ImageSourceCallback(new[] { "a.png", "b.png" });

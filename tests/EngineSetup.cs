@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace Tests
 {
@@ -21,6 +25,37 @@ namespace Tests
 			// A nonzero success code: the library is not freed, and no error is raised.
 			SetDelegate(loader, "dllCanUnloadNowFunc", "DllCanUnloadNow", 1);
 			return engine;
+		}
+
+		/// <summary>
+		/// Shows the form as its program starts it and runs its messages, closing each message box it shows,
+		/// until the form closes itself (or a minute has passed). Returns the boxes' messages.
+		/// </summary>
+		internal static List<string> ShowUntilClosed(Form form)
+		{
+			List<string> messages = new List<string>();
+			// A message box runs its own loop, so it is closed from a timer.
+			using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				closer.Tick += (sender, e) =>
+				{
+					foreach (Form open in new ArrayList(Application.OpenForms))
+						if (open.GetType().Name == "MessageBoxForm")
+						{
+							messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+							open.Close();
+						}
+				};
+				closer.Start();
+				form.Show();
+				DateTime end = DateTime.Now.AddMinutes(1);
+				while (form.Visible && DateTime.Now < end)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+			}
+			return messages;
 		}
 
 		private static void SetDelegate(Type loader, string field, string delegateName, int result)

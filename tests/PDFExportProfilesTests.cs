@@ -142,6 +142,29 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void TheWindowClosesAfterTheLoadersErrorOrTheLicenceRefusal()
+		{
+			// The loader cannot load an engine on this machine.
+			using (ExportProfilesForm form = new ExportProfilesForm())
+			{
+				List<string> messages = EngineSetup.ShowUntilClosed(form);
+				Assert.False(form.Visible);
+				Assert.StartsWith("Error loading", Assert.Single(messages));
+			}
+
+			// The stand-in engine behind the loader refuses every licence.
+			using (ExportProfilesForm form = new ExportProfilesForm())
+			{
+				Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
+				typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new Engine());
+				typeof(ExportProfilesForm).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, loader);
+				List<string> messages = EngineSetup.ShowUntilClosed(form);
+				Assert.False(form.Visible);
+				Assert.StartsWith("This is an unlicensed copy", messages[0]); Assert.Equal(1, messages.Count);
+			}
+		}
+
 		/// <summary>
 		/// The form as its start-up leaves it behind the licence check, which the stand-in engine does not
 		/// pass: the stand-in engine in the form's loader, the settings of Settings.xml read when asked, the

@@ -197,6 +197,8 @@ namespace BatchProcessingRecognition
 			} catch (Exception exception) {
 				MessageBox.Show(this, "Error loading the engine.\n" + exception.Message,
 					Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				// The form is disabled until initialization ends, and under Mono a disabled form ignores Close.
+				Enabled = true;
 				Close();
 			}
 		}

@@ -130,6 +130,8 @@ namespace PDFExportProfiles
 					// call.
 					MessageBox.Show(this, "This is an unlicensed copy of the ABBYY FineReader Engine.", 
 						Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					// The form is disabled until initialization ends, and under Mono a disabled form ignores Close.
+					Enabled = true;
 					Close();
 				}
 
@@ -192,6 +194,7 @@ namespace PDFExportProfiles
 			{
 				MessageBox.Show(this, "Error loading ABBYY FineReader Engine.\n" + exception.Message,
 					Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				Enabled = true;
 				Close();
 			}
 			finally
