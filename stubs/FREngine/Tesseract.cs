@@ -13,7 +13,7 @@ namespace FREngine
 {
 	internal static class Tesseract
 	{
-		/// <summary>A character whose confidence is below this is suspicious.</summary>
+		/// <summary>A character whose confidence, or whose word's, is below this is suspicious.</summary>
 		internal const double SuspiciousConfidence = 60;
 
 		internal static readonly char[] Punctuation = ".,;:!?\"'()[]{}<>«»“”‘’-–—/\\*".ToCharArray();
@@ -140,7 +140,9 @@ namespace FREngine
 					string t = c.InnerText;
 					string ct = c.GetAttribute("title");
 					int[] box = Numbers(ct, "x_bboxes");
-					double conf = Number(ct, "x_conf") ?? wordConf;
+					// tesseract gives high character confidences even in words it reads with low confidence, so a
+					// character counts with the lower of its own and its word's.
+					double conf = Math.Min(Number(ct, "x_conf") ?? wordConf, wordConf);
 					foreach (char ch in t)
 					{
 						text += ch;
