@@ -326,13 +326,15 @@ namespace BatchProcessingRecognition
 					PageProcessingParams pageProcessingParams = engineLoader.Engine.CreatePageProcessingParams();
 					pageProcessingParams.RecognizerParams.TextLanguage = createTextLanguage();
 					MultiProcessingParams multiProcessingParams = engineLoader.Engine.MultiProcessingParams;
+					// The progress form counts pages, and each page of a multi-page image is one.
+					int totalPagesCount = imageFiles.Sum(file => { using (Image image = Image.FromFile(file)) return image.GetFrameCount(FrameDimension.Page); });
 
 					multiProcessingParams.MultiProcessingMode = MultiProcessingModeEnum.MPM_Sequential;
-					TestItem oneProcess = testStage(0, 1, imageFiles, pageProcessingParams);
+					TestItem oneProcess = testStage(0, 1, imageFiles, totalPagesCount, pageProcessingParams);
 					// A processes count of 0 lets the engine start one process per core.
 					multiProcessingParams.MultiProcessingMode = MultiProcessingModeEnum.MPM_Parallel;
 					TestItem severalProcesses = progressBar.IsCanceled() ? null :
-						testStage(1, multiProcessingParams.RecognitionProcessesCount, imageFiles, pageProcessingParams);
+						testStage(1, multiProcessingParams.RecognitionProcessesCount, imageFiles, totalPagesCount, pageProcessingParams);
 					progressBar.Deinitialize();
 
 					if (!progressBar.IsCanceled()) {
@@ -354,11 +356,10 @@ namespace BatchProcessingRecognition
 		/// One run over the image files: the text of each page goes to the results folder as
 		/// "&lt;image file name&gt;_&lt;page number&gt;.txt", and the result is the pages per minute.
 		/// </summary>
-		private TestItem testStage(int testIndex, int processesCount, string[] imageFiles, PageProcessingParams pageProcessingParams)
+		private TestItem testStage(int testIndex, int processesCount, string[] imageFiles, int totalPagesCount, PageProcessingParams pageProcessingParams)
 		{
 			progressBar.SetTestIndex(testIndex);
-			// The progress form counts pages, and each page of a multi-page image is one.
-			progressBar.SetTotalPagesCount(imageFiles.Sum(file => { using (Image image = Image.FromFile(file)) return image.GetFrameCount(FrameDimension.Page); }));
+			progressBar.SetTotalPagesCount(totalPagesCount);
 			progressBar.SetProcessesCount(processesCount);
 			progressBar.SetCurrentAction(PageProcessingStageEnum.PPS_OPEN);
 
