@@ -88,10 +88,8 @@ namespace Tests
 		/// <summary>The form shown and initialized with the stand-in engine where its loader keeps it.</summary>
 		private static BatchProcessingRecognitionForm openForm()
 		{
-			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
-			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new FREngine.Engine());
 			BatchProcessingRecognitionForm form = new BatchProcessingRecognitionForm();
-			typeof(BatchProcessingRecognitionForm).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, loader);
+			EngineSetup.InstallInLoader(form);
 			form.Show();
 			waitUntil(() => form.Enabled);
 			return form;

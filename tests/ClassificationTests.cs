@@ -38,9 +38,7 @@ namespace Tests
 		public ClassificationTests()
 		{
 			// The stand-in engine where a loaded EngineLoader keeps it, in the shared tools.
-			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
-			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new FREngine.Engine());
-			typeof(ClassificationTools).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tools, loader);
+			EngineSetup.InstallInLoader(tools);
 			typeof(DataFileManager).GetField("userDataRootDirPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(userData, "User"));
 			tools.IsCorrectOrientation = false;
 		}

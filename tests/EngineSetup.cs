@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -27,6 +28,25 @@ namespace Tests
 			return engine;
 		}
 
+		/// <summary>Puts a loader holding the stand-in engine, as a load leaves it, in the owner's engineLoader field.</summary>
+		internal static void InstallInLoader(object owner)
+		{
+			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
+			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new FREngine.Engine());
+			owner.GetType().GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, loader);
+		}
+
+		/// <summary>Closes the open message boxes and adds their messages to the list.</summary>
+		internal static void CloseMessageBoxes(List<string> messages)
+		{
+			foreach (Form open in new ArrayList(Application.OpenForms))
+				if (open.GetType().Name == "MessageBoxForm")
+				{
+					messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+					open.Close();
+				}
+		}
+
 		/// <summary>
 		/// Shows the form as its program starts it and runs its messages, closing each message box it shows,
 		/// until the form closes itself (or a minute has passed). Returns the boxes' messages.
@@ -37,15 +57,7 @@ namespace Tests
 			// A message box runs its own loop, so it is closed from a timer.
 			using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
 			{
-				closer.Tick += (sender, e) =>
-				{
-					foreach (Form open in new ArrayList(Application.OpenForms))
-						if (open.GetType().Name == "MessageBoxForm")
-						{
-							messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
-							open.Close();
-						}
-				};
+				closer.Tick += (sender, e) => CloseMessageBoxes(messages);
 				closer.Start();
 				form.Show();
 				DateTime end = DateTime.Now.AddMinutes(1);

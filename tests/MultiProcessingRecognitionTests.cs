@@ -140,9 +140,7 @@ namespace Tests
 		private MultiProcessingRecognitionForm openForm(bool setFolders)
 		{
 			MultiProcessingRecognitionForm form = new MultiProcessingRecognitionForm();
-			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
-			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new FREngine.Engine());
-			typeof(MultiProcessingRecognitionForm).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, loader);
+			EngineSetup.InstallInLoader(form);
 			form.Show();
 			if (setFolders)
 			{

@@ -156,12 +156,10 @@ namespace Tests
 			// The stand-in engine behind the loader refuses every licence.
 			using (ExportProfilesForm form = new ExportProfilesForm())
 			{
-				Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
-				typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new Engine());
-				typeof(ExportProfilesForm).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, loader);
+				EngineSetup.InstallInLoader(form);
 				List<string> messages = EngineSetup.ShowUntilClosed(form);
 				Assert.False(form.Visible);
-				Assert.StartsWith("This is an unlicensed copy", messages[0]); Assert.Equal(1, messages.Count);
+				Assert.StartsWith("This is an unlicensed copy", Assert.Single(messages));
 			}
 		}
 
@@ -175,9 +173,7 @@ namespace Tests
 			ExportProfilesForm form = new ExportProfilesForm();
 			// Load starts the initialization that stops at the licence check; the test does its steps past it.
 			typeof(Form).GetEvent("Load").RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, "ExportProfilesForm_Load"));
-			Sample.EngineLoader loader = (Sample.EngineLoader)FormatterServices.GetUninitializedObject(typeof(Sample.EngineLoader));
-			typeof(Sample.EngineLoader).GetProperty("Engine").SetValue(loader, new Engine());
-			typeof(ExportProfilesForm).GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, loader);
+			EngineSetup.InstallInLoader(form);
 			form.Show();
 			if (restoreSettings)
 				call(form, "loadSettings");

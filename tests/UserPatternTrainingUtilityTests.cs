@@ -29,15 +29,7 @@ namespace Tests
 		/// <summary>The form's error boxes are modal: each is closed and its message fails the test.</summary>
 		public UserPatternTrainingUtilityTests()
 		{
-			errorGuard.Tick += (sender, e) =>
-			{
-				foreach (Form open in new ArrayList(Application.OpenForms))
-					if (open.GetType().Name == "MessageBoxForm")
-					{
-						errors.Add(field<string>(open, "msgbox_text"));
-						open.Close();
-					}
-			};
+			errorGuard.Tick += (sender, e) => EngineSetup.CloseMessageBoxes(errors);
 			errorGuard.Start();
 		}
 
