@@ -93,8 +93,10 @@ namespace Tests
 		{
 			string imagesFolder = Settings.Default.ImagesFolder;
 			// The dialog starts in the saved folder, which an earlier run may have left pointing at a
-			// folder that is gone (Mono's dialog then takes no answer).
-			Settings.Default.ImagesFolder = Path.GetTempPath();
+			// folder that is gone (Mono's dialog then takes no answer). It is a lasting folder without
+			// images: Mono starts its later dialogs in the folder it last showed, and with images there a
+			// dialog can deadlock on closing while it still makes their thumbnails.
+			Settings.Default.ImagesFolder = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dialogs")).FullName;
 			using (MainForm form = createForm(out Engine engine))
 			{
 				answer(field<OpenFileDialog>(form, "openDocumentsDialog"), demoImage);
