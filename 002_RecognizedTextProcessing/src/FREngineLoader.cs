@@ -26,10 +26,10 @@ namespace RecognizedTextProcessing
 		/// With a relative file name the DLL is found through the current directory, which is why
 		/// LoadFREngine changes drive and folder first.
 		/// </summary>
-		const long LOAD_WITH_ALTERED_SEARCH_PATH = 0x8;
+		const uint LOAD_WITH_ALTERED_SEARCH_PATH = 0x8;
 
 		[DllImport("kernel32", EntryPoint = "LoadLibraryExA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-		static extern IntPtr LoadLibraryEx([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpLibFileName, long hFile, long dwFlags);
+		static extern IntPtr LoadLibraryEx([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpLibFileName, IntPtr hFile, uint dwFlags);
 
 		[DllImport("kernel32", EntryPoint = "GetProcAddress", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
 		static extern IntPtr GetProcAddress(IntPtr hModule, [MarshalAs(UnmanagedType.VBByRefStr)]ref string procedureName);
@@ -55,7 +55,7 @@ namespace RecognizedTextProcessing
 			string devSN = VBSamplesConfig.GetFreDeveloperSN();
 
 			string s = "FREngine.dll";
-			dllHandle = LoadLibraryEx(ref s, (long)IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH);
+			dllHandle = LoadLibraryEx(ref s, IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH);
 
 			try
 			{
