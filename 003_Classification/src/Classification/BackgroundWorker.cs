@@ -104,20 +104,22 @@ namespace Classification
                         // jobs still run.
                         MessageBox.Show(e.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                     }
+                    OnProcessCompletedDelegate completed;
                     lock (jobLock)
                     {
                         // Errors are collected before Dispose, since Dispose may release what the
                         // job used to build them.
                         errors = currentJob.GetErrors();
                         currentJob.Dispose();
+                        completed = onProcessCompleted;
+                        onProcessCompleted = null;
                         currentJob = null;
                     }
-                    if (onProcessCompleted != null)
+                    if (completed != null)
                     {  // Get result on UI thread
                         // Invoke is synchronous, so the callback finishes on the UI thread before
                         // the next job can start.
-                        UIThreadDispatcher.Invoke(DispatcherPriority.Normal, onProcessCompleted); 
-                        onProcessCompleted = null;
+                        UIThreadDispatcher.Invoke(DispatcherPriority.Normal, completed); 
                     }
                 }
                 if (shouldStop)
