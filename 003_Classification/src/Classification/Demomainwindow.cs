@@ -687,7 +687,9 @@ namespace Classification
             if (detailedImage.Tag != image)
             {
                 detailedImage.Source = 
-                    new BitmapImage(new Uri(image.FilePath));
+                    image.IsPdf
+                        ? new BitmapImage(new Uri("pack://application:,,,/Images/PDF.png"))
+                        : new BitmapImage(new Uri(image.FilePath));
 
                 detailedImage.Tag = image;
                 nameText.Text = image.Name;
@@ -1019,6 +1021,10 @@ namespace Classification
             // The state is set at once, so waitForNextImage ends its loop the next time the
             // processor has no image.
             operationStatus = ProcessingState.NotStarted;
+            if (backgroundWorker.Idle())
+            {
+                updateControls();
+            }
         }
 
         /// <summary>
