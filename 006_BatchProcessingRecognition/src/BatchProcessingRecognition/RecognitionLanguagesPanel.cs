@@ -133,6 +133,7 @@ namespace BatchProcessingRecognition
 		public void SetLanguages(RecognitionLanguagesItem[] languages)
 		{
 			languagesComboBox.Items.Clear();
+			addButton.Enabled = false;
 
 			for (int i = 0; i < languages.Length; ++i) {
 				languagesComboBox.Items.Add(languages[i]);
@@ -198,6 +199,7 @@ namespace BatchProcessingRecognition
 				languagesListBox.Items.CopyTo(curLangArray, 0);
 				languagesComboBox.Items.AddRange(curLangArray);
 				languagesListBox.Items.Clear();
+				removeButton.Enabled = false;
 
 				languagesListBox.Items.AddRange(value);
 
