@@ -173,6 +173,8 @@ namespace PDFExportProfiles
 			languagesListBox.Items.Add (languagesComboBox.SelectedItem);
 			languagesComboBox.Items.RemoveAt (languagesComboBox.SelectedIndex);
 			addButton.Enabled = false;
+			if (ValueChanged != null)
+				ValueChanged(this, null);
 		}
 
 		/// <summary>
