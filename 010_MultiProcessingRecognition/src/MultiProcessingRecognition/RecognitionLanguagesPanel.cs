@@ -188,6 +188,10 @@ namespace MultiProcessingRecognition
 			languagesListBox.Items.Add( languagesComboBox.SelectedItem );
 			languagesComboBox.Items.RemoveAt( languagesComboBox.SelectedIndex );
 			addButton.Enabled = false;
+			if( ValueChanged != null )
+			{
+				ValueChanged( this, null );
+			}
 		}
 
 
