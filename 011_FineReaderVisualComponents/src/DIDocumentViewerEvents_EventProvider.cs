@@ -1343,11 +1343,25 @@ namespace FineReaderVisualComponents
         #region IDisposable Members
 
         /// <summary>
-        /// Suppresses finalization only. Subscriptions still advised stay connected until their
-        /// remove accessors run.
+        /// Unadvises every subscription still advised, releases the connection point, and
+        /// suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (DIDocumentViewerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
         #endregion
