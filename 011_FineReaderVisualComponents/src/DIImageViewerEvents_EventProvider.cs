@@ -2531,10 +2531,37 @@ namespace FineReaderVisualComponents
                 Monitor.Exit(this);
             }
         }
+        /// <summary>
+        /// Unadvises every listed sink by its cookie and releases the shared connection point, so
+        /// the next add of any event runs Init again.
+        /// </summary>
+        private void ReleaseAdvisedSinks()
+        {
+            try
+            {
+                Monitor.Enter(this);
+                if (m_ConnectionPoint == null)
+                    return;
+                if (m_aEventSinkHelpers != null)
+                {
+                    foreach (DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
+                    }
+                }
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
         public void Dispose()
         {
-            // Runs the finalizer body directly as part of Dispose.
-            this.Finalize();
+            // Unadvises every sink and releases the connection point as part of Dispose.
+            ReleaseAdvisedSinks();
             // The cleanup has already run, so the garbage collector is told to skip the finalizer
             // and not run it a second time.
             GC.SuppressFinalize(this);
