@@ -1344,9 +1344,30 @@ namespace FineReaderVisualComponents
 
         public void Dispose()
         {
-            // Runs the finalizer's cleanup now. SuppressFinalize then keeps the garbage collector
-            // from running it a second time.
-            this.Finalize();
+            // Unadvises every sink and releases the connection point now. SuppressFinalize then
+            // keeps the garbage collector from running the finalizer's cleanup a second time.
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (DITextEditorEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
