@@ -2465,14 +2465,42 @@ namespace FineReaderVisualComponents
         }
 
         /// <summary>
-        /// Runs the teardown in Finalize directly, then keeps the garbage collector from calling
-        /// the finalizer again afterwards.
+        /// Unadvises every listed sink and releases the connection point, then keeps the garbage
+        /// collector from calling the finalizer afterwards.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
-            // Must follow the Finalize call: suppressing first and then failing inside Finalize
-            // would leave nothing to run the teardown later.
+            bool wasEntered = false;
+            try
+            {
+                Monitor.Enter(this, ref wasEntered);
+
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int nCount = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            DIZoomViewerEvents_SinkHelper sinkHelper =
+                                (DIZoomViewerEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                    }
+
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (wasEntered)
+                    Monitor.Exit(this);
+            }
+            // Must follow the teardown: suppressing first and then failing inside the teardown
+            // would leave nothing to run it later.
             GC.SuppressFinalize(this);
         }
     }
