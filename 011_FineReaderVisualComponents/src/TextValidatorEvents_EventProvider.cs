@@ -9,7 +9,7 @@ using System.Runtime.InteropServices.ComTypes;
 	#region Event SinkHelper class implementation
 
 	// Event SinkHelper class
-	internal sealed class ITextValidatorEvents_SinkHelper
+	internal sealed class ITextValidatorEvents_SinkHelper : FREVCLib.ITextValidatorEvents
 	{
         /// <summary>
         /// The cookie Advise returned for this helper, kept for the matching Unadvise.
@@ -40,91 +40,91 @@ using System.Runtime.InteropServices.ComTypes;
 
 		/// <summary>
 		/// Each method passes the component's arguments unchanged to the delegate field of the same
-		/// event.
+		/// event, when that field is set.
 		/// </summary>
 		public void OnKeyDown(FREVCLib.TextKeyCode KeyCode, uint Modifiers)
 		{
-			m_OnKeyDownDelegate(KeyCode, Modifiers);
+			if (m_OnKeyDownDelegate != null) m_OnKeyDownDelegate(KeyCode, Modifiers);
 		}
 
 		public void OnKeyUp(FREVCLib.TextKeyCode KeyCode, uint Modifiers)
 		{
-			m_OnKeyUpDelegate(KeyCode, Modifiers);
+			if (m_OnKeyUpDelegate != null) m_OnKeyUpDelegate(KeyCode, Modifiers);
 		}
 
 		public void OnChar(char KeyCode, int Flags)
 		{
-			m_OnCharDelegate(KeyCode, Flags);
+			if (m_OnCharDelegate != null) m_OnCharDelegate(KeyCode, Flags);
 		}
 
 		public void OnMouseButtonDown(FREVCLib.MouseButton Button, int X, int Y)
 		{
-			m_OnMouseButtonDownDelegate(Button, X, Y);
+			if (m_OnMouseButtonDownDelegate != null) m_OnMouseButtonDownDelegate(Button, X, Y);
 		}
 
 		public void OnMouseButtonUp(FREVCLib.MouseButton Button, int X, int Y)
 		{
-			m_OnMouseButtonUpDelegate(Button, X, Y);
+			if (m_OnMouseButtonUpDelegate != null) m_OnMouseButtonUpDelegate(Button, X, Y);
 		}
 
 		public void OnMouseDoubleClick(FREVCLib.MouseButton Button, int X, int Y)
 		{
-			m_OnMouseDoubleClickDelegate(Button, X, Y);
+			if (m_OnMouseDoubleClickDelegate != null) m_OnMouseDoubleClickDelegate(Button, X, Y);
 		}
 
 		public void OnMouseMove(int X, int Y)
 		{
-			m_OnMouseMoveDelegate(X, Y);
+			if (m_OnMouseMoveDelegate != null) m_OnMouseMoveDelegate(X, Y);
 		}
 
 		public void OnMouseWheel(int Position)
 		{
-			m_OnMouseWheelDelegate(Position);
+			if (m_OnMouseWheelDelegate != null) m_OnMouseWheelDelegate(Position);
 		}
 
 		public void OnScroll(int Position, int PositionWithThumbTracking, FREVCLib.ScrollBarKind ScrollBarKind)
 		{
-			m_OnScrollDelegate(Position, PositionWithThumbTracking, ScrollBarKind);
+			if (m_OnScrollDelegate != null) m_OnScrollDelegate(Position, PositionWithThumbTracking, ScrollBarKind);
 		}
 
 		public void OnSymbolSelected(FREVCLib.ITextSymbol SelectedSymbol)
 		{
-			m_OnSymbolSelectedDelegate(SelectedSymbol);
+			if (m_OnSymbolSelectedDelegate != null) m_OnSymbolSelectedDelegate(SelectedSymbol);
 		}
 
 		public void OnSelectionChanged()
 		{
-			m_OnSelectionChangedDelegate();
+			if (m_OnSelectionChangedDelegate != null) m_OnSelectionChangedDelegate();
 		}
 
 		public void OnSpellingCompleted()
 		{
-			m_OnSpellingCompletedDelegate();
+			if (m_OnSpellingCompletedDelegate != null) m_OnSpellingCompletedDelegate();
 		}
 
 		public void OnValidationEvent(FREVCLib.SpellingLibraryEvent EventId, string EventDescription)
 		{
-			m_OnValidationEventDelegate(EventId, EventDescription);
+			if (m_OnValidationEventDelegate != null) m_OnValidationEventDelegate(EventId, EventDescription);
 		}
 
 		public void OnActivePageChanged(int NewActivePageIndex)
 		{
-			m_OnActivePageChangedDelegate(NewActivePageIndex);
+			if (m_OnActivePageChangedDelegate != null) m_OnActivePageChangedDelegate(NewActivePageIndex);
 		}
 
 		public void OnDocumentChanged()
 		{
-			m_OnDocumentChangedDelegate();
+			if (m_OnDocumentChangedDelegate != null) m_OnDocumentChangedDelegate();
 		}
 
 		public void OnOptionsChanged()
 		{
-			m_OnOptionsChangedDelegate();
+			if (m_OnOptionsChangedDelegate != null) m_OnOptionsChangedDelegate();
 		}
 
 		public void OnLocked(bool isLocked)
 		{
-			m_OnLockedDelegate(isLocked);
+			if (m_OnLockedDelegate != null) m_OnLockedDelegate(isLocked);
 		}
 		#endregion
 	}
