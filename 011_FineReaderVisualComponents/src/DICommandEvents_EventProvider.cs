@@ -88,9 +88,17 @@ namespace FineReaderVisualComponents
 		}
 		public void Dispose()
 		{
-			// Runs the Finalize method through reflection, then suppresses the real finalizer so
-			// that cleanup does not run a second time.
-			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (DICommandEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 		private WeakReference m_wkConnectionPointContainer;

@@ -1164,6 +1164,22 @@ namespace FineReaderVisualComponents {
         public DITextValidatorEvents_EventProvider(object connectionPointContainer) {
             m_wkConnectionPointContainer = new System.WeakReference((object)(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
+        /// <summary>
+        /// Unadvises every helper still advised and releases the connection point.
+        /// </summary>
+        private void Cleanup() {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (DITextValidatorEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
         public void Dispose() {
             Cleanup();
             // Cleanup has already run, so the runtime is told not to finalize this instance.

@@ -115,7 +115,17 @@ namespace FineReaderVisualComponents
 
         public void Dispose()
         {
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (ICommandEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

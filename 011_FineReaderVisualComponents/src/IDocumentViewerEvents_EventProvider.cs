@@ -1607,16 +1607,21 @@ namespace FineReaderVisualComponents
         }
 
         /// <summary>
-        /// Disposes by running finalization now instead of leaving it to the collector.
+        /// Unadvises every helper still advised and releases the connection point.
         /// </summary>
         public void Dispose()
         {
-            // C# offers no direct call to Finalize, so it is reached through reflection.
-            // MethodInfo.Invoke dispatches virtually, so any override on this instance runs rather
-            // than the empty object version.
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-            // Keeps the collector from running the finalizer a second time after it has just run
-            // here.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IDocumentViewerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -1439,7 +1439,17 @@ namespace FineReaderVisualComponents
 		}
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (ITextEditorEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			// Tells the runtime not to queue this instance for finalization.
 			GC.SuppressFinalize(this);
 		}

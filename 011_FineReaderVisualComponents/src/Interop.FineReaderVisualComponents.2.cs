@@ -1920,14 +1920,21 @@ namespace FineReaderVisualComponents {
         }
 
         /// <summary>
-        /// Runs the finalizer through reflection. MethodInfo.Invoke dispatches virtually, so a
-        /// Finalize override on this type runs, not just the empty Object.Finalize.
+        /// Unadvises every helper still advised and releases the connection point, so the next add
+        /// runs Init again.
         /// </summary>
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-            // Suppression comes after the call so the garbage collector does not run the same
-            // finalizer a second time. If the call throws, this line is not reached and
-            // finalization stays scheduled.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (global::FineReaderVisualComponents.IZoomViewerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }

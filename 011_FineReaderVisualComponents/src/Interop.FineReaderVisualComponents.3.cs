@@ -132,9 +132,17 @@ namespace FineReaderVisualComponents
 
     public void Dispose ()
     {
-        // Finalize is invoked through reflection, and then finalization is suppressed so the
-        // collector does not run it a second time.
-        typeof (object).GetMethod ("Finalize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic).Invoke (this, null);
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (DIComponentSynchronizerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
         global::System.GC.SuppressFinalize (this);
     }
 
@@ -220,7 +228,17 @@ namespace FineReaderVisualComponents
 
     public void Dispose ()
     {
-        typeof (object).GetMethod ("Finalize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic).Invoke (this, null);
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (IComponentSynchronizerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
         global::System.GC.SuppressFinalize (this);
     }
 

@@ -2882,11 +2882,21 @@ namespace FineReaderVisualComponents {
         }
         
         /// <summary>
-        /// Runs the finalization cleanup now. GC.SuppressFinalize then keeps the garbage collector
-        /// from running the finalizer a second time for this instance.
+        /// Unadvises every helper still advised and releases the connection point, so the next add
+        /// runs Init again.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IImageViewerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -1105,12 +1105,22 @@ using System.Runtime.InteropServices.ComTypes;
 		#region IDisposable Member
 
 		/// <summary>
-		/// SuppressFinalize after the explicit call keeps the runtime from finalizing this object a
-		/// second time.
+		/// Unadvises every helper still advised and releases the connection point, so the next add
+		/// runs Init again.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ITextValidatorEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 

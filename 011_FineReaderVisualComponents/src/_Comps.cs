@@ -182,7 +182,17 @@ namespace FineReaderVisualComponents
 
 		public void Dispose()
 		{
-			Finalize();
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (DIDocumentIndexerEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize((object)this);
 		}
 	}
@@ -308,7 +318,17 @@ namespace FineReaderVisualComponents
 
 		public void Dispose()
 		{
-			Finalize();
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IDocumentIndexerEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize((object)this);
 		}
 	}
