@@ -169,15 +169,16 @@ namespace BatchProcessingRecognition
 			}
 		}
 
-		/// <summary>
-		/// Adding raises no ValueChanged; only removing and the CheckedLanguages setter do.
-		/// </summary>
 		private void addButton_Click(object sender, System.EventArgs e)
 		{
 			languagesListBox.Items.Add(languagesComboBox.SelectedItem);
 			languagesComboBox.Items.RemoveAt(languagesComboBox.SelectedIndex);
 
 			addButton.Enabled = false;
+
+			if (ValueChanged != null) {
+				ValueChanged(this, null);
+			}
 		}
 
 		public event EventHandler ValueChanged;
