@@ -132,6 +132,7 @@ namespace PDFExportProfiles
 		public void SetLanguages (RecognitionLanguagesItem[] languages)
 		{
 			languagesComboBox.Items.Clear();
+			addButton.Enabled = false;
 			for (int i=0; i<languages.Length ;i++)
 				languagesComboBox.Items.Add (languages[i]);
 		}
@@ -197,6 +198,7 @@ namespace PDFExportProfiles
 				languagesComboBox.Items.AddRange (items);
 
 				languagesListBox.Items.Clear();
+				removeButton.Enabled = false;
 				languagesListBox.Items.AddRange (value);
 
 				// Remove matches through RecognitionLanguagesItem.Equals, that is by InternalName.

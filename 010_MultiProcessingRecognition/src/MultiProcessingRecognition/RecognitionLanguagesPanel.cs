@@ -147,6 +147,7 @@ namespace MultiProcessingRecognition
 		public void SetLanguages( RecognitionLanguagesItem[] languages )
 		{
 			languagesComboBox.Items.Clear();
+			addButton.Enabled = false;
 			for( int i = 0; i < languages.Length; i++ )
 			{
 				this.languagesComboBox.Items.Add( languages[i] );
@@ -216,6 +217,7 @@ namespace MultiProcessingRecognition
 				languagesListBox.Items.CopyTo( checkedArray, 0 );
 				languagesComboBox.Items.AddRange( checkedArray );
 				languagesListBox.Items.Clear();
+				removeButton.Enabled = false;
 				this.languagesListBox.Items.AddRange( value );
 				foreach( RecognitionLanguagesItem item in value )
 				{
