@@ -1,5 +1,5 @@
 // Left out of the build (README): these event classes repeat, some in the shape of another version, the ones
-// that stand in their own files and that the multicasters construct. Moved here from the .4 file.
+// that stand in their own files and that the multicasters construct. Moved here from DocumentViewerEventsAndHandlers.cs.
 using System.Windows.Forms;
 
 namespace AxFineReaderVisualComponents
