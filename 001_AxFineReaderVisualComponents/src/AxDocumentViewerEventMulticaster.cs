@@ -3,7 +3,7 @@ namespace AxFineReaderVisualComponents {
     
     /// <summary>
     ///Supporting class for the AxDocumentViewer class. This class routes events
-    ///from the ActiveX control x to the AxDocumentViewer.
+    ///from the ActiveX control to the AxDocumentViewer.
     ///</summary>
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AxDocumentViewerEventMulticaster : FineReaderVisualComponents.DIDocumentViewerEvents {
@@ -25,7 +25,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a key was pressed while the control had the focus.
+        ///Called by the control when a key was pressed while the control had the focus.
         ///</summary>
         public virtual void OnKeyDown(int keyCode, int count, int flags, out bool cancel) {
             // A fresh args object per call keeps one key press's cancel decision from carrying
@@ -40,7 +40,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a key was released while the control had the focus.
+        ///Called by the control when a key was released while the control had the focus.
         ///</summary>
         public virtual void OnKeyUp(int keyCode, int count, int flags, out bool cancel) {
             DIDocumentViewerEvents_OnKeyUpEvent e = new DIDocumentViewerEvents_OnKeyUpEvent(keyCode, count, flags);
@@ -49,7 +49,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a visible character was pressed and released while
+        ///Called by the control when a visible character was pressed and released while
         ///the control had the focus.
         ///</summary>
         public virtual void OnChar(int character, int count, int flags, out bool cancel) {
@@ -59,7 +59,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a mouse button was pressed while the control had the
+        ///Called by the control when a mouse button was pressed while the control had the
         ///focus.
         ///</summary>
         public virtual void OnMouseButtonDown(FineReaderVisualComponents.MouseButtonEnum mouseButton, int flags, int x, int y) {
@@ -70,7 +70,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a mouse button was released while the control had the
+        ///Called by the control when a mouse button was released while the control had the
         ///focus.
         ///</summary>
         public virtual void OnMouseButtonUp(FineReaderVisualComponents.MouseButtonEnum mouseButton, int flags, int x, int y) {
@@ -79,7 +79,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a mouse button was quickly pressed and released while
+        ///Called by the control when a mouse button was quickly pressed and released while
         ///the control had the focus.
         ///</summary>
         public virtual void OnMouseDoubleClick(int flags, int x, int y) {
@@ -88,7 +88,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when the cursor has moved while the control had the focus.
+        ///Called by the control when the cursor has moved while the control had the focus.
         ///</summary>
         public virtual void OnMouseMove(int flags, int x, int y) {
             DIDocumentViewerEvents_OnMouseMoveEvent e = new DIDocumentViewerEvents_OnMouseMoveEvent(flags, x, y);
@@ -96,7 +96,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a mouse wheel has rotated while the control had the
+        ///Called by the control when a mouse wheel has rotated while the control had the
         ///focus.
         ///</summary>
         public virtual void OnMouseWheel(int flags, int zDelta, int x, int y) {
@@ -105,7 +105,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when either scrollbar has received a scroll command from the
+        ///Called by the control when either scrollbar has received a scroll command from the
         ///user or by th app.
         ///</summary>
         public virtual void OnScroll(int horzScrollBarCode, int vertScrollBarCode, int position, int count, out bool cancel) {
@@ -118,7 +118,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a page was selected or deselected.
+        ///Called by the control when a page was selected or deselected.
         ///</summary>
         public virtual void OnPagesSelectionChanged() {
             // With no data to carry, plain EventArgs is raised. Handlers have no cancel flag to
@@ -128,7 +128,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a new page became active.
+        ///Called by the control when a new page became active.
         ///</summary>
         public virtual void OnActivePageChanged(FREngine.FRPage page) {
             DIDocumentViewerEvents_OnActivePageChangedEvent e = new DIDocumentViewerEvents_OnActivePageChangedEvent(page);
@@ -136,7 +136,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a new page is about to become active.
+        ///Called by the control when a new page is about to become active.
         ///</summary>
         public virtual void OnActivePageChanging(FREngine.FRPage page, out bool cancel) {
             // The page passed here is about to become active, not the current one. A handler that
@@ -147,7 +147,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when page analysis is about to start.
+        ///Called by the control when page analysis is about to start.
         ///</summary>
         public virtual void OnAnalyzePages(out bool cancel) {
             DIDocumentViewerEvents_OnAnalyzePagesEvent e = new DIDocumentViewerEvents_OnAnalyzePagesEvent();
@@ -156,7 +156,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when reading pages is about to start.
+        ///Called by the control when reading pages is about to start.
         ///</summary>
         public virtual void OnReadPages(out bool cancel) {
             DIDocumentViewerEvents_OnReadPagesEvent e = new DIDocumentViewerEvents_OnReadPagesEvent();
@@ -165,7 +165,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when user has chosen to delete pages.
+        ///Called by the control when user has chosen to delete pages.
         ///</summary>
         public virtual void OnDeletePages(out bool cancel) {
             DIDocumentViewerEvents_OnDeletePagesEvent e = new DIDocumentViewerEvents_OnDeletePagesEvent();
@@ -174,7 +174,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when user has chosen to edit page images.
+        ///Called by the control when user has chosen to edit page images.
         ///</summary>
         public virtual void OnEditImages(FineReaderVisualComponents.MenuItemEnum menuItem, out bool cancel) {
             DIDocumentViewerEvents_OnEditImagesEvent e = new DIDocumentViewerEvents_OnEditImagesEvent(menuItem);
@@ -183,7 +183,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when user has chosen to save pages to a file.
+        ///Called by the control when user has chosen to save pages to a file.
         ///</summary>
         public virtual void OnExportPages(string fileName, FREngine.FileExportFormatEnum format, FREngine.IIntsCollection pageIndices, object exportParams, out bool cancel) {
             // File name, format, page indices and export parameters go to handlers as received. No
@@ -194,7 +194,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when renumbering pages is about to start.
+        ///Called by the control when renumbering pages is about to start.
         ///</summary>
         public virtual void OnRenumberPages(out bool cancel) {
             DIDocumentViewerEvents_OnRenumberPagesEvent e = new DIDocumentViewerEvents_OnRenumberPagesEvent();
@@ -203,7 +203,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when page renumbering is about to start. This method is
+        ///Called by the control when page renumbering is about to start. This method is
         ///called after OnRenumberPages.
         ///</summary>
         public virtual void OnRenumberingPages(FREngine.IIntsCollection newOrder, out bool cancel) {
@@ -215,7 +215,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when user has chosen to send pages to an application of a
+        ///Called by the control when user has chosen to send pages to an application of a
         ///specified type.
         ///</summary>
         public virtual void OnSendToPages(FineReaderVisualComponents.SendToDestinationEnum destination, object exportParams, out bool cancel) {
@@ -225,7 +225,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when progress indicator is visible and there is a chance to
+        ///Called by the control when progress indicator is visible and there is a chance to
         ///cancel a long operation.
         ///</summary>
         public virtual void OnProgress(int percentage, out bool cancel) {
@@ -238,7 +238,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when the document changes.
+        ///Called by the control when the document changes.
         ///</summary>
         public virtual void OnDocumentChanged(FREngine.FRDocument document) {
             DIDocumentViewerEvents_OnDocumentChangedEvent e = new DIDocumentViewerEvents_OnDocumentChangedEvent(document);
@@ -246,7 +246,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when the user interface is locked or becomes unlocked.
+        ///Called by the control when the user interface is locked or becomes unlocked.
         ///</summary>
         public virtual void OnLocked(bool value) {
             // The same event signals both locking and unlocking. Handlers must read value to tell
@@ -256,7 +256,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when options have changed.
+        ///Called by the control when options have changed.
         ///</summary>
         public virtual void OnOptionsChanged() {
             System.EventArgs e = new System.EventArgs();
@@ -264,7 +264,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when a long operation has started using the wait indicator.
+        ///Called by the control when a long operation has started using the wait indicator.
         ///</summary>
         public virtual void OnLongOperationStarted() {
             // Started and finished arrive as separate calls. A handler that tracks the wait state
@@ -274,7 +274,7 @@ namespace AxFineReaderVisualComponents {
         }
         
         /// <summary>
-        ///Called by x when long operation has finished and the wait indicator is
+        ///Called by the control when long operation has finished and the wait indicator is
         ///removed.
         ///</summary>
         public virtual void OnLongOperationFinished() {

@@ -411,770 +411,770 @@ namespace AxFineReaderVisualComponents
         {
             add
             {
-                // handler11 is the snapshot the new list is built from, and it is also the
+                // expected is the snapshot the new list is built from, and it is also the
                 // comparand that proves nothing changed before the exchange.
-                DIZoomViewerEvents_OnKeyDownEventHandler handler11;
-                DIZoomViewerEvents_OnKeyDownEventHandler handler = this.OnKeyDownEvent;
+                DIZoomViewerEvents_OnKeyDownEventHandler expected;
+                DIZoomViewerEvents_OnKeyDownEventHandler current = this.OnKeyDownEvent;
                 do
                 {
-                    handler11 = handler;
-                    // Delegate.Combine returns value alone when handler11 is null, so the first
+                    expected = current;
+                    // Delegate.Combine returns value alone when expected is null, so the first
                     // subscriber needs no special case. Adding the same handler twice puts it in
                     // the list twice, and it is then invoked twice per event.
-                    DIZoomViewerEvents_OnKeyDownEventHandler handler2 = ((DIZoomViewerEvents_OnKeyDownEventHandler)(System.Delegate.Combine(handler11, value)));
-                    // CompareExchange stores handler2 only if the field still equals handler11,
+                    DIZoomViewerEvents_OnKeyDownEventHandler updated = ((DIZoomViewerEvents_OnKeyDownEventHandler)(System.Delegate.Combine(expected, value)));
+                    // CompareExchange stores updated only if the field still equals expected,
                     // and it returns what the field actually held. If another thread changed the
                     // subscriber list in between, the two differ. The loop then rebuilds from the
                     // newer list, so neither thread's change is lost and no lock is needed.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnKeyDownEvent, handler2, handler11);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnKeyDownEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnKeyDownEventHandler handler11;
-                DIZoomViewerEvents_OnKeyDownEventHandler handler = this.OnKeyDownEvent;
+                DIZoomViewerEvents_OnKeyDownEventHandler expected;
+                DIZoomViewerEvents_OnKeyDownEventHandler current = this.OnKeyDownEvent;
                 do
                 {
-                    handler11 = handler;
+                    expected = current;
                     // Delegate.Remove drops the last occurrence of value. Removing a handler that
                     // was never added leaves the list unchanged. Removing the only handler yields
                     // null, which the RaiseOn methods treat as having no subscribers.
-                    DIZoomViewerEvents_OnKeyDownEventHandler handler2 = ((DIZoomViewerEvents_OnKeyDownEventHandler)(System.Delegate.Remove(handler11, value)));
+                    DIZoomViewerEvents_OnKeyDownEventHandler updated = ((DIZoomViewerEvents_OnKeyDownEventHandler)(System.Delegate.Remove(expected, value)));
                     // Same retry rule as the add accessor, so a concurrent add is never undone by
                     // this removal.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnKeyDownEvent, handler2, handler11);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnKeyDownEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnKeyUpEventHandler OnKeyUp
         {
             add
             {
-                DIZoomViewerEvents_OnKeyUpEventHandler handler11;
-                DIZoomViewerEvents_OnKeyUpEventHandler handler = this.OnKeyUpEvent;
+                DIZoomViewerEvents_OnKeyUpEventHandler expected;
+                DIZoomViewerEvents_OnKeyUpEventHandler current = this.OnKeyUpEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnKeyUpEventHandler handler2 = ((DIZoomViewerEvents_OnKeyUpEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnKeyUpEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnKeyUpEventHandler updated = ((DIZoomViewerEvents_OnKeyUpEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnKeyUpEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnKeyUpEventHandler handler11;
-                DIZoomViewerEvents_OnKeyUpEventHandler handler = this.OnKeyUpEvent;
+                DIZoomViewerEvents_OnKeyUpEventHandler expected;
+                DIZoomViewerEvents_OnKeyUpEventHandler current = this.OnKeyUpEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnKeyUpEventHandler handler2 = ((DIZoomViewerEvents_OnKeyUpEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnKeyUpEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnKeyUpEventHandler updated = ((DIZoomViewerEvents_OnKeyUpEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnKeyUpEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnCharEventHandler OnChar
         {
             add
             {
-                DIZoomViewerEvents_OnCharEventHandler handler11;
-                DIZoomViewerEvents_OnCharEventHandler handler = this.OnCharEvent;
+                DIZoomViewerEvents_OnCharEventHandler expected;
+                DIZoomViewerEvents_OnCharEventHandler current = this.OnCharEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnCharEventHandler handler2 = ((DIZoomViewerEvents_OnCharEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnCharEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnCharEventHandler updated = ((DIZoomViewerEvents_OnCharEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnCharEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnCharEventHandler handler11;
-                DIZoomViewerEvents_OnCharEventHandler handler = this.OnCharEvent;
+                DIZoomViewerEvents_OnCharEventHandler expected;
+                DIZoomViewerEvents_OnCharEventHandler current = this.OnCharEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnCharEventHandler handler2 = ((DIZoomViewerEvents_OnCharEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnCharEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnCharEventHandler updated = ((DIZoomViewerEvents_OnCharEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnCharEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnMouseButtonDownEventHandler OnMouseButtonDown
         {
             add
             {
-                DIZoomViewerEvents_OnMouseButtonDownEventHandler handler11;
-                DIZoomViewerEvents_OnMouseButtonDownEventHandler handler = this.OnMouseButtonDownEvent;
+                DIZoomViewerEvents_OnMouseButtonDownEventHandler expected;
+                DIZoomViewerEvents_OnMouseButtonDownEventHandler current = this.OnMouseButtonDownEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseButtonDownEventHandler handler2 = ((DIZoomViewerEvents_OnMouseButtonDownEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonDownEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseButtonDownEventHandler updated = ((DIZoomViewerEvents_OnMouseButtonDownEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonDownEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnMouseButtonDownEventHandler handler11;
-                DIZoomViewerEvents_OnMouseButtonDownEventHandler handler = this.OnMouseButtonDownEvent;
+                DIZoomViewerEvents_OnMouseButtonDownEventHandler expected;
+                DIZoomViewerEvents_OnMouseButtonDownEventHandler current = this.OnMouseButtonDownEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseButtonDownEventHandler handler2 = ((DIZoomViewerEvents_OnMouseButtonDownEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonDownEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseButtonDownEventHandler updated = ((DIZoomViewerEvents_OnMouseButtonDownEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonDownEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnMouseButtonUpEventHandler OnMouseButtonUp
         {
             add
             {
-                DIZoomViewerEvents_OnMouseButtonUpEventHandler handler11;
-                DIZoomViewerEvents_OnMouseButtonUpEventHandler handler = this.OnMouseButtonUpEvent;
+                DIZoomViewerEvents_OnMouseButtonUpEventHandler expected;
+                DIZoomViewerEvents_OnMouseButtonUpEventHandler current = this.OnMouseButtonUpEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseButtonUpEventHandler handler2 = ((DIZoomViewerEvents_OnMouseButtonUpEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonUpEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseButtonUpEventHandler updated = ((DIZoomViewerEvents_OnMouseButtonUpEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonUpEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnMouseButtonUpEventHandler handler11;
-                DIZoomViewerEvents_OnMouseButtonUpEventHandler handler = this.OnMouseButtonUpEvent;
+                DIZoomViewerEvents_OnMouseButtonUpEventHandler expected;
+                DIZoomViewerEvents_OnMouseButtonUpEventHandler current = this.OnMouseButtonUpEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseButtonUpEventHandler handler2 = ((DIZoomViewerEvents_OnMouseButtonUpEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonUpEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseButtonUpEventHandler updated = ((DIZoomViewerEvents_OnMouseButtonUpEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseButtonUpEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnMouseDoubleClickEventHandler OnMouseDoubleClick
         {
             add
             {
-                DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler11;
-                DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler = this.OnMouseDoubleClickEvent;
+                DIZoomViewerEvents_OnMouseDoubleClickEventHandler expected;
+                DIZoomViewerEvents_OnMouseDoubleClickEventHandler current = this.OnMouseDoubleClickEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler2 = ((DIZoomViewerEvents_OnMouseDoubleClickEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseDoubleClickEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseDoubleClickEventHandler updated = ((DIZoomViewerEvents_OnMouseDoubleClickEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseDoubleClickEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler11;
-                DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler = this.OnMouseDoubleClickEvent;
+                DIZoomViewerEvents_OnMouseDoubleClickEventHandler expected;
+                DIZoomViewerEvents_OnMouseDoubleClickEventHandler current = this.OnMouseDoubleClickEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseDoubleClickEventHandler handler2 = ((DIZoomViewerEvents_OnMouseDoubleClickEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseDoubleClickEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseDoubleClickEventHandler updated = ((DIZoomViewerEvents_OnMouseDoubleClickEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseDoubleClickEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnMouseMoveEventHandler OnMouseMove
         {
             add
             {
-                DIZoomViewerEvents_OnMouseMoveEventHandler handler11;
-                DIZoomViewerEvents_OnMouseMoveEventHandler handler = this.OnMouseMoveEvent;
+                DIZoomViewerEvents_OnMouseMoveEventHandler expected;
+                DIZoomViewerEvents_OnMouseMoveEventHandler current = this.OnMouseMoveEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseMoveEventHandler handler2 = ((DIZoomViewerEvents_OnMouseMoveEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseMoveEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseMoveEventHandler updated = ((DIZoomViewerEvents_OnMouseMoveEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseMoveEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnMouseMoveEventHandler handler11;
-                DIZoomViewerEvents_OnMouseMoveEventHandler handler = this.OnMouseMoveEvent;
+                DIZoomViewerEvents_OnMouseMoveEventHandler expected;
+                DIZoomViewerEvents_OnMouseMoveEventHandler current = this.OnMouseMoveEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseMoveEventHandler handler2 = ((DIZoomViewerEvents_OnMouseMoveEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseMoveEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseMoveEventHandler updated = ((DIZoomViewerEvents_OnMouseMoveEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseMoveEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnMouseWheelEventHandler OnMouseWheel
         {
             add
             {
-                DIZoomViewerEvents_OnMouseWheelEventHandler handler11;
-                DIZoomViewerEvents_OnMouseWheelEventHandler handler = this.OnMouseWheelEvent;
+                DIZoomViewerEvents_OnMouseWheelEventHandler expected;
+                DIZoomViewerEvents_OnMouseWheelEventHandler current = this.OnMouseWheelEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseWheelEventHandler handler2 = ((DIZoomViewerEvents_OnMouseWheelEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseWheelEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseWheelEventHandler updated = ((DIZoomViewerEvents_OnMouseWheelEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseWheelEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnMouseWheelEventHandler handler11;
-                DIZoomViewerEvents_OnMouseWheelEventHandler handler = this.OnMouseWheelEvent;
+                DIZoomViewerEvents_OnMouseWheelEventHandler expected;
+                DIZoomViewerEvents_OnMouseWheelEventHandler current = this.OnMouseWheelEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnMouseWheelEventHandler handler2 = ((DIZoomViewerEvents_OnMouseWheelEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnMouseWheelEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnMouseWheelEventHandler updated = ((DIZoomViewerEvents_OnMouseWheelEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnMouseWheelEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnScrollEventHandler OnScroll
         {
             add
             {
-                DIZoomViewerEvents_OnScrollEventHandler handler11;
-                DIZoomViewerEvents_OnScrollEventHandler handler = this.OnScrollEvent;
+                DIZoomViewerEvents_OnScrollEventHandler expected;
+                DIZoomViewerEvents_OnScrollEventHandler current = this.OnScrollEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnScrollEventHandler handler2 = ((DIZoomViewerEvents_OnScrollEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnScrollEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnScrollEventHandler updated = ((DIZoomViewerEvents_OnScrollEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnScrollEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnScrollEventHandler handler11;
-                DIZoomViewerEvents_OnScrollEventHandler handler = this.OnScrollEvent;
+                DIZoomViewerEvents_OnScrollEventHandler expected;
+                DIZoomViewerEvents_OnScrollEventHandler current = this.OnScrollEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnScrollEventHandler handler2 = ((DIZoomViewerEvents_OnScrollEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnScrollEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnScrollEventHandler updated = ((DIZoomViewerEvents_OnScrollEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnScrollEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnScaleEventHandler OnScale
         {
             add
             {
-                DIZoomViewerEvents_OnScaleEventHandler handler11;
-                DIZoomViewerEvents_OnScaleEventHandler handler = this.OnScaleEvent;
+                DIZoomViewerEvents_OnScaleEventHandler expected;
+                DIZoomViewerEvents_OnScaleEventHandler current = this.OnScaleEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnScaleEventHandler handler2 = ((DIZoomViewerEvents_OnScaleEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnScaleEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnScaleEventHandler updated = ((DIZoomViewerEvents_OnScaleEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnScaleEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnScaleEventHandler handler11;
-                DIZoomViewerEvents_OnScaleEventHandler handler = this.OnScaleEvent;
+                DIZoomViewerEvents_OnScaleEventHandler expected;
+                DIZoomViewerEvents_OnScaleEventHandler current = this.OnScaleEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnScaleEventHandler handler2 = ((DIZoomViewerEvents_OnScaleEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnScaleEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnScaleEventHandler updated = ((DIZoomViewerEvents_OnScaleEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnScaleEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler OnVisibleDocumentAreaChange
         {
             add
             {
-                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler11;
-                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler = this.OnVisibleDocumentAreaChangeEvent;
+                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler expected;
+                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler current = this.OnVisibleDocumentAreaChangeEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler2 = ((DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnVisibleDocumentAreaChangeEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler updated = ((DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnVisibleDocumentAreaChangeEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler11;
-                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler = this.OnVisibleDocumentAreaChangeEvent;
+                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler expected;
+                DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler current = this.OnVisibleDocumentAreaChangeEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler handler2 = ((DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnVisibleDocumentAreaChangeEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler updated = ((DIZoomViewerEvents_OnVisibleDocumentAreaChangeEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnVisibleDocumentAreaChangeEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnReadPageEventHandler OnReadPage
         {
             add
             {
-                DIZoomViewerEvents_OnReadPageEventHandler handler11;
-                DIZoomViewerEvents_OnReadPageEventHandler handler = this.OnReadPageEvent;
+                DIZoomViewerEvents_OnReadPageEventHandler expected;
+                DIZoomViewerEvents_OnReadPageEventHandler current = this.OnReadPageEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnReadPageEventHandler handler2 = ((DIZoomViewerEvents_OnReadPageEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnReadPageEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnReadPageEventHandler updated = ((DIZoomViewerEvents_OnReadPageEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnReadPageEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnReadPageEventHandler handler11;
-                DIZoomViewerEvents_OnReadPageEventHandler handler = this.OnReadPageEvent;
+                DIZoomViewerEvents_OnReadPageEventHandler expected;
+                DIZoomViewerEvents_OnReadPageEventHandler current = this.OnReadPageEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnReadPageEventHandler handler2 = ((DIZoomViewerEvents_OnReadPageEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnReadPageEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnReadPageEventHandler updated = ((DIZoomViewerEvents_OnReadPageEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnReadPageEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnReadBlocksEventHandler OnReadBlocks
         {
             add
             {
-                DIZoomViewerEvents_OnReadBlocksEventHandler handler11;
-                DIZoomViewerEvents_OnReadBlocksEventHandler handler = this.OnReadBlocksEvent;
+                DIZoomViewerEvents_OnReadBlocksEventHandler expected;
+                DIZoomViewerEvents_OnReadBlocksEventHandler current = this.OnReadBlocksEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnReadBlocksEventHandler handler2 = ((DIZoomViewerEvents_OnReadBlocksEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnReadBlocksEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnReadBlocksEventHandler updated = ((DIZoomViewerEvents_OnReadBlocksEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnReadBlocksEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnReadBlocksEventHandler handler11;
-                DIZoomViewerEvents_OnReadBlocksEventHandler handler = this.OnReadBlocksEvent;
+                DIZoomViewerEvents_OnReadBlocksEventHandler expected;
+                DIZoomViewerEvents_OnReadBlocksEventHandler current = this.OnReadBlocksEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnReadBlocksEventHandler handler2 = ((DIZoomViewerEvents_OnReadBlocksEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnReadBlocksEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnReadBlocksEventHandler updated = ((DIZoomViewerEvents_OnReadBlocksEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnReadBlocksEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnAnalyzePageEventHandler OnAnalyzePage
         {
             add
             {
-                DIZoomViewerEvents_OnAnalyzePageEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzePageEventHandler handler = this.OnAnalyzePageEvent;
+                DIZoomViewerEvents_OnAnalyzePageEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzePageEventHandler current = this.OnAnalyzePageEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzePageEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzePageEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzePageEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzePageEventHandler updated = ((DIZoomViewerEvents_OnAnalyzePageEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzePageEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnAnalyzePageEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzePageEventHandler handler = this.OnAnalyzePageEvent;
+                DIZoomViewerEvents_OnAnalyzePageEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzePageEventHandler current = this.OnAnalyzePageEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzePageEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzePageEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzePageEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzePageEventHandler updated = ((DIZoomViewerEvents_OnAnalyzePageEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzePageEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnAnalyzeRegionEventHandler OnAnalyzeRegion
         {
             add
             {
-                DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler = this.OnAnalyzeRegionEvent;
+                DIZoomViewerEvents_OnAnalyzeRegionEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzeRegionEventHandler current = this.OnAnalyzeRegionEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzeRegionEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeRegionEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzeRegionEventHandler updated = ((DIZoomViewerEvents_OnAnalyzeRegionEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeRegionEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler = this.OnAnalyzeRegionEvent;
+                DIZoomViewerEvents_OnAnalyzeRegionEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzeRegionEventHandler current = this.OnAnalyzeRegionEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzeRegionEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzeRegionEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeRegionEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzeRegionEventHandler updated = ((DIZoomViewerEvents_OnAnalyzeRegionEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeRegionEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnAnalyzeTableEventHandler OnAnalyzeTable
         {
             add
             {
-                DIZoomViewerEvents_OnAnalyzeTableEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzeTableEventHandler handler = this.OnAnalyzeTableEvent;
+                DIZoomViewerEvents_OnAnalyzeTableEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzeTableEventHandler current = this.OnAnalyzeTableEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzeTableEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzeTableEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeTableEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzeTableEventHandler updated = ((DIZoomViewerEvents_OnAnalyzeTableEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeTableEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnAnalyzeTableEventHandler handler11;
-                DIZoomViewerEvents_OnAnalyzeTableEventHandler handler = this.OnAnalyzeTableEvent;
+                DIZoomViewerEvents_OnAnalyzeTableEventHandler expected;
+                DIZoomViewerEvents_OnAnalyzeTableEventHandler current = this.OnAnalyzeTableEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAnalyzeTableEventHandler handler2 = ((DIZoomViewerEvents_OnAnalyzeTableEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeTableEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAnalyzeTableEventHandler updated = ((DIZoomViewerEvents_OnAnalyzeTableEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAnalyzeTableEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnBlockSelectionChangedEventHandler OnBlockSelectionChanged
         {
             add
             {
-                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler11;
-                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler = this.OnBlockSelectionChangedEvent;
+                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler expected;
+                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler current = this.OnBlockSelectionChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler2 = ((DIZoomViewerEvents_OnBlockSelectionChangedEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnBlockSelectionChangedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnBlockSelectionChangedEventHandler updated = ((DIZoomViewerEvents_OnBlockSelectionChangedEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnBlockSelectionChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler11;
-                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler = this.OnBlockSelectionChangedEvent;
+                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler expected;
+                DIZoomViewerEvents_OnBlockSelectionChangedEventHandler current = this.OnBlockSelectionChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnBlockSelectionChangedEventHandler handler2 = ((DIZoomViewerEvents_OnBlockSelectionChangedEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnBlockSelectionChangedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnBlockSelectionChangedEventHandler updated = ((DIZoomViewerEvents_OnBlockSelectionChangedEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnBlockSelectionChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnTableCellsSelectedEventHandler OnTableCellsSelected
         {
             add
             {
-                DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler11;
-                DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler = this.OnTableCellsSelectedEvent;
+                DIZoomViewerEvents_OnTableCellsSelectedEventHandler expected;
+                DIZoomViewerEvents_OnTableCellsSelectedEventHandler current = this.OnTableCellsSelectedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler2 = ((DIZoomViewerEvents_OnTableCellsSelectedEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnTableCellsSelectedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnTableCellsSelectedEventHandler updated = ((DIZoomViewerEvents_OnTableCellsSelectedEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnTableCellsSelectedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler11;
-                DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler = this.OnTableCellsSelectedEvent;
+                DIZoomViewerEvents_OnTableCellsSelectedEventHandler expected;
+                DIZoomViewerEvents_OnTableCellsSelectedEventHandler current = this.OnTableCellsSelectedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnTableCellsSelectedEventHandler handler2 = ((DIZoomViewerEvents_OnTableCellsSelectedEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnTableCellsSelectedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnTableCellsSelectedEventHandler updated = ((DIZoomViewerEvents_OnTableCellsSelectedEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnTableCellsSelectedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnToolAddBlockEventHandler OnToolAddBlock
         {
             add
             {
-                DIZoomViewerEvents_OnToolAddBlockEventHandler handler11;
-                DIZoomViewerEvents_OnToolAddBlockEventHandler handler = this.OnToolAddBlockEvent;
+                DIZoomViewerEvents_OnToolAddBlockEventHandler expected;
+                DIZoomViewerEvents_OnToolAddBlockEventHandler current = this.OnToolAddBlockEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolAddBlockEventHandler handler2 = ((DIZoomViewerEvents_OnToolAddBlockEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolAddBlockEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolAddBlockEventHandler updated = ((DIZoomViewerEvents_OnToolAddBlockEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolAddBlockEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnToolAddBlockEventHandler handler11;
-                DIZoomViewerEvents_OnToolAddBlockEventHandler handler = this.OnToolAddBlockEvent;
+                DIZoomViewerEvents_OnToolAddBlockEventHandler expected;
+                DIZoomViewerEvents_OnToolAddBlockEventHandler current = this.OnToolAddBlockEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolAddBlockEventHandler handler2 = ((DIZoomViewerEvents_OnToolAddBlockEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolAddBlockEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolAddBlockEventHandler updated = ((DIZoomViewerEvents_OnToolAddBlockEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolAddBlockEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler OnToolChangeBlockRegion
         {
             add
             {
-                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler11;
-                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler = this.OnToolChangeBlockRegionEvent;
+                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler expected;
+                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler current = this.OnToolChangeBlockRegionEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler2 = ((DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeBlockRegionEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler updated = ((DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeBlockRegionEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler11;
-                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler = this.OnToolChangeBlockRegionEvent;
+                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler expected;
+                DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler current = this.OnToolChangeBlockRegionEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler handler2 = ((DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeBlockRegionEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler updated = ((DIZoomViewerEvents_OnToolChangeBlockRegionEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeBlockRegionEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnDeleteBlocksEventHandler OnDeleteBlocks
         {
             add
             {
-                DIZoomViewerEvents_OnDeleteBlocksEventHandler handler11;
-                DIZoomViewerEvents_OnDeleteBlocksEventHandler handler = this.OnDeleteBlocksEvent;
+                DIZoomViewerEvents_OnDeleteBlocksEventHandler expected;
+                DIZoomViewerEvents_OnDeleteBlocksEventHandler current = this.OnDeleteBlocksEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnDeleteBlocksEventHandler handler2 = ((DIZoomViewerEvents_OnDeleteBlocksEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnDeleteBlocksEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnDeleteBlocksEventHandler updated = ((DIZoomViewerEvents_OnDeleteBlocksEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnDeleteBlocksEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnDeleteBlocksEventHandler handler11;
-                DIZoomViewerEvents_OnDeleteBlocksEventHandler handler = this.OnDeleteBlocksEvent;
+                DIZoomViewerEvents_OnDeleteBlocksEventHandler expected;
+                DIZoomViewerEvents_OnDeleteBlocksEventHandler current = this.OnDeleteBlocksEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnDeleteBlocksEventHandler handler2 = ((DIZoomViewerEvents_OnDeleteBlocksEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnDeleteBlocksEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnDeleteBlocksEventHandler updated = ((DIZoomViewerEvents_OnDeleteBlocksEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnDeleteBlocksEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnToolChangeTableEventHandler OnToolChangeTable
         {
             add
             {
-                DIZoomViewerEvents_OnToolChangeTableEventHandler handler11;
-                DIZoomViewerEvents_OnToolChangeTableEventHandler handler = this.OnToolChangeTableEvent;
+                DIZoomViewerEvents_OnToolChangeTableEventHandler expected;
+                DIZoomViewerEvents_OnToolChangeTableEventHandler current = this.OnToolChangeTableEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolChangeTableEventHandler handler2 = ((DIZoomViewerEvents_OnToolChangeTableEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeTableEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolChangeTableEventHandler updated = ((DIZoomViewerEvents_OnToolChangeTableEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeTableEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnToolChangeTableEventHandler handler11;
-                DIZoomViewerEvents_OnToolChangeTableEventHandler handler = this.OnToolChangeTableEvent;
+                DIZoomViewerEvents_OnToolChangeTableEventHandler expected;
+                DIZoomViewerEvents_OnToolChangeTableEventHandler current = this.OnToolChangeTableEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolChangeTableEventHandler handler2 = ((DIZoomViewerEvents_OnToolChangeTableEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeTableEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolChangeTableEventHandler updated = ((DIZoomViewerEvents_OnToolChangeTableEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolChangeTableEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnToolEraseRectEventHandler OnToolEraseRect
         {
             add
             {
-                DIZoomViewerEvents_OnToolEraseRectEventHandler handler11;
-                DIZoomViewerEvents_OnToolEraseRectEventHandler handler = this.OnToolEraseRectEvent;
+                DIZoomViewerEvents_OnToolEraseRectEventHandler expected;
+                DIZoomViewerEvents_OnToolEraseRectEventHandler current = this.OnToolEraseRectEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolEraseRectEventHandler handler2 = ((DIZoomViewerEvents_OnToolEraseRectEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolEraseRectEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolEraseRectEventHandler updated = ((DIZoomViewerEvents_OnToolEraseRectEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolEraseRectEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnToolEraseRectEventHandler handler11;
-                DIZoomViewerEvents_OnToolEraseRectEventHandler handler = this.OnToolEraseRectEvent;
+                DIZoomViewerEvents_OnToolEraseRectEventHandler expected;
+                DIZoomViewerEvents_OnToolEraseRectEventHandler current = this.OnToolEraseRectEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnToolEraseRectEventHandler handler2 = ((DIZoomViewerEvents_OnToolEraseRectEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnToolEraseRectEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnToolEraseRectEventHandler updated = ((DIZoomViewerEvents_OnToolEraseRectEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnToolEraseRectEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnProgressEventHandler OnProgress
         {
             add
             {
-                DIZoomViewerEvents_OnProgressEventHandler handler11;
-                DIZoomViewerEvents_OnProgressEventHandler handler = this.OnProgressEvent;
+                DIZoomViewerEvents_OnProgressEventHandler expected;
+                DIZoomViewerEvents_OnProgressEventHandler current = this.OnProgressEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnProgressEventHandler handler2 = ((DIZoomViewerEvents_OnProgressEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnProgressEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnProgressEventHandler updated = ((DIZoomViewerEvents_OnProgressEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnProgressEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnProgressEventHandler handler11;
-                DIZoomViewerEvents_OnProgressEventHandler handler = this.OnProgressEvent;
+                DIZoomViewerEvents_OnProgressEventHandler expected;
+                DIZoomViewerEvents_OnProgressEventHandler current = this.OnProgressEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnProgressEventHandler handler2 = ((DIZoomViewerEvents_OnProgressEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnProgressEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnProgressEventHandler updated = ((DIZoomViewerEvents_OnProgressEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnProgressEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnAfterDblClickEventHandler OnAfterDblClick
         {
             add
             {
-                DIZoomViewerEvents_OnAfterDblClickEventHandler handler11;
-                DIZoomViewerEvents_OnAfterDblClickEventHandler handler = this.OnAfterDblClickEvent;
+                DIZoomViewerEvents_OnAfterDblClickEventHandler expected;
+                DIZoomViewerEvents_OnAfterDblClickEventHandler current = this.OnAfterDblClickEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAfterDblClickEventHandler handler2 = ((DIZoomViewerEvents_OnAfterDblClickEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAfterDblClickEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAfterDblClickEventHandler updated = ((DIZoomViewerEvents_OnAfterDblClickEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAfterDblClickEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnAfterDblClickEventHandler handler11;
-                DIZoomViewerEvents_OnAfterDblClickEventHandler handler = this.OnAfterDblClickEvent;
+                DIZoomViewerEvents_OnAfterDblClickEventHandler expected;
+                DIZoomViewerEvents_OnAfterDblClickEventHandler current = this.OnAfterDblClickEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnAfterDblClickEventHandler handler2 = ((DIZoomViewerEvents_OnAfterDblClickEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnAfterDblClickEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnAfterDblClickEventHandler updated = ((DIZoomViewerEvents_OnAfterDblClickEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnAfterDblClickEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnSelectToolEventHandler OnSelectTool
         {
             add
             {
-                DIZoomViewerEvents_OnSelectToolEventHandler handler11;
-                DIZoomViewerEvents_OnSelectToolEventHandler handler = this.OnSelectToolEvent;
+                DIZoomViewerEvents_OnSelectToolEventHandler expected;
+                DIZoomViewerEvents_OnSelectToolEventHandler current = this.OnSelectToolEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnSelectToolEventHandler handler2 = ((DIZoomViewerEvents_OnSelectToolEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnSelectToolEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnSelectToolEventHandler updated = ((DIZoomViewerEvents_OnSelectToolEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnSelectToolEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnSelectToolEventHandler handler11;
-                DIZoomViewerEvents_OnSelectToolEventHandler handler = this.OnSelectToolEvent;
+                DIZoomViewerEvents_OnSelectToolEventHandler expected;
+                DIZoomViewerEvents_OnSelectToolEventHandler current = this.OnSelectToolEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnSelectToolEventHandler handler2 = ((DIZoomViewerEvents_OnSelectToolEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnSelectToolEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnSelectToolEventHandler updated = ((DIZoomViewerEvents_OnSelectToolEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnSelectToolEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnActivePageChangedEventHandler OnActivePageChanged
         {
             add
             {
-                DIZoomViewerEvents_OnActivePageChangedEventHandler handler11;
-                DIZoomViewerEvents_OnActivePageChangedEventHandler handler = this.OnActivePageChangedEvent;
+                DIZoomViewerEvents_OnActivePageChangedEventHandler expected;
+                DIZoomViewerEvents_OnActivePageChangedEventHandler current = this.OnActivePageChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnActivePageChangedEventHandler handler2 = ((DIZoomViewerEvents_OnActivePageChangedEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnActivePageChangedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnActivePageChangedEventHandler updated = ((DIZoomViewerEvents_OnActivePageChangedEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnActivePageChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnActivePageChangedEventHandler handler11;
-                DIZoomViewerEvents_OnActivePageChangedEventHandler handler = this.OnActivePageChangedEvent;
+                DIZoomViewerEvents_OnActivePageChangedEventHandler expected;
+                DIZoomViewerEvents_OnActivePageChangedEventHandler current = this.OnActivePageChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnActivePageChangedEventHandler handler2 = ((DIZoomViewerEvents_OnActivePageChangedEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnActivePageChangedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnActivePageChangedEventHandler updated = ((DIZoomViewerEvents_OnActivePageChangedEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnActivePageChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnLockedEventHandler OnLocked
         {
             add
             {
-                DIZoomViewerEvents_OnLockedEventHandler handler11;
-                DIZoomViewerEvents_OnLockedEventHandler handler = this.OnLockedEvent;
+                DIZoomViewerEvents_OnLockedEventHandler expected;
+                DIZoomViewerEvents_OnLockedEventHandler current = this.OnLockedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnLockedEventHandler handler2 = ((DIZoomViewerEvents_OnLockedEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLockedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnLockedEventHandler updated = ((DIZoomViewerEvents_OnLockedEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLockedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnLockedEventHandler handler11;
-                DIZoomViewerEvents_OnLockedEventHandler handler = this.OnLockedEvent;
+                DIZoomViewerEvents_OnLockedEventHandler expected;
+                DIZoomViewerEvents_OnLockedEventHandler current = this.OnLockedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnLockedEventHandler handler2 = ((DIZoomViewerEvents_OnLockedEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLockedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnLockedEventHandler updated = ((DIZoomViewerEvents_OnLockedEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLockedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         /// <summary>
@@ -1184,27 +1184,27 @@ namespace AxFineReaderVisualComponents
         {
             add
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnOptionsChangedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnOptionsChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnOptionsChangedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnOptionsChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnOptionsChangedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnOptionsChangedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnOptionsChangedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnOptionsChangedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         /// <summary>
@@ -1214,27 +1214,27 @@ namespace AxFineReaderVisualComponents
         {
             add
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnLongOperationStartedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnLongOperationStartedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationStartedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationStartedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnLongOperationStartedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnLongOperationStartedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationStartedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationStartedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         /// <summary>
@@ -1244,81 +1244,81 @@ namespace AxFineReaderVisualComponents
         {
             add
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnLongOperationFinishedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnLongOperationFinishedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationFinishedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationFinishedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                System.EventHandler handler11;
-                System.EventHandler handler = this.OnLongOperationFinishedEvent;
+                System.EventHandler expected;
+                System.EventHandler current = this.OnLongOperationFinishedEvent;
                 do
                 {
-                    handler11 = handler;
-                    System.EventHandler handler2 = ((System.EventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationFinishedEvent, handler2, handler11);
+                    expected = current;
+                    System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnLongOperationFinishedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnBlockAddedEventHandler OnBlockAdded
         {
             add
             {
-                DIZoomViewerEvents_OnBlockAddedEventHandler handler11;
-                DIZoomViewerEvents_OnBlockAddedEventHandler handler = this.OnBlockAddedEvent;
+                DIZoomViewerEvents_OnBlockAddedEventHandler expected;
+                DIZoomViewerEvents_OnBlockAddedEventHandler current = this.OnBlockAddedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnBlockAddedEventHandler handler2 = ((DIZoomViewerEvents_OnBlockAddedEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnBlockAddedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnBlockAddedEventHandler updated = ((DIZoomViewerEvents_OnBlockAddedEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnBlockAddedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnBlockAddedEventHandler handler11;
-                DIZoomViewerEvents_OnBlockAddedEventHandler handler = this.OnBlockAddedEvent;
+                DIZoomViewerEvents_OnBlockAddedEventHandler expected;
+                DIZoomViewerEvents_OnBlockAddedEventHandler current = this.OnBlockAddedEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnBlockAddedEventHandler handler2 = ((DIZoomViewerEvents_OnBlockAddedEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnBlockAddedEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnBlockAddedEventHandler updated = ((DIZoomViewerEvents_OnBlockAddedEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnBlockAddedEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         public event DIZoomViewerEvents_OnChangeBlockTypeEventHandler OnChangeBlockType
         {
             add
             {
-                DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler11;
-                DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler = this.OnChangeBlockTypeEvent;
+                DIZoomViewerEvents_OnChangeBlockTypeEventHandler expected;
+                DIZoomViewerEvents_OnChangeBlockTypeEventHandler current = this.OnChangeBlockTypeEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler2 = ((DIZoomViewerEvents_OnChangeBlockTypeEventHandler)(System.Delegate.Combine(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnChangeBlockTypeEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnChangeBlockTypeEventHandler updated = ((DIZoomViewerEvents_OnChangeBlockTypeEventHandler)(System.Delegate.Combine(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnChangeBlockTypeEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
             remove
             {
-                DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler11;
-                DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler = this.OnChangeBlockTypeEvent;
+                DIZoomViewerEvents_OnChangeBlockTypeEventHandler expected;
+                DIZoomViewerEvents_OnChangeBlockTypeEventHandler current = this.OnChangeBlockTypeEvent;
                 do
                 {
-                    handler11 = handler;
-                    DIZoomViewerEvents_OnChangeBlockTypeEventHandler handler2 = ((DIZoomViewerEvents_OnChangeBlockTypeEventHandler)(System.Delegate.Remove(handler11, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.OnChangeBlockTypeEvent, handler2, handler11);
+                    expected = current;
+                    DIZoomViewerEvents_OnChangeBlockTypeEventHandler updated = ((DIZoomViewerEvents_OnChangeBlockTypeEventHandler)(System.Delegate.Remove(expected, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.OnChangeBlockTypeEvent, updated, expected);
                 }
-                while ((handler != handler11));
+                while ((current != expected));
             }
         }
         /// <summary>
@@ -1375,8 +1375,7 @@ namespace AxFineReaderVisualComponents
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectedBlocksIndices", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            FREngine.IIntsCollection retVal = this.ocx.GetSelectedBlocksIndices();
-            return retVal;
+            return this.ocx.GetSelectedBlocksIndices();
         }
         /// <summary>
         /// The collection is passed through without a null check.
@@ -1399,8 +1398,7 @@ namespace AxFineReaderVisualComponents
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectedCells", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            FREngine.IFRRectangle retVal = this.ocx.GetSelectedCells(blockIndex);
-            return retVal;
+            return this.ocx.GetSelectedCells(blockIndex);
         }
         /// <summary>
         /// Takes the same block index and rectangle type that GetSelectedCells returns.
