@@ -12,88 +12,87 @@ namespace FineReaderVisualComponents
 	public sealed class DIImageViewerEvents_SinkHelper : DIImageViewerEvents
 	{
 		/// <summary>
-		/// The key events pass CheckDefaultHandler as out. Whatever value the component passed is
+		/// The key events pass cancel as out. Whatever value the component passed is
 		/// dropped, and the delegate must assign the flag.
 		/// </summary>
-		public void OnKeyDown(int hWnd, int nChar, int nFlags, ref bool CheckDefaultHandler)
+		public void OnKeyDown(int keyCode, int count, int flags, ref bool cancel)
 		{
 			if (m_OnKeyDownDelegate != null)
 			{
-				m_OnKeyDownDelegate(hWnd, nChar, nFlags, out CheckDefaultHandler);
+				m_OnKeyDownDelegate(keyCode, count, flags, out cancel);
 			}
 		}
-		public void OnKeyUp(int hWnd, int nChar, int nFlags, ref bool CheckDefaultHandler)
+		public void OnKeyUp(int keyCode, int count, int flags, ref bool cancel)
 		{
 			if (m_OnKeyUpDelegate != null)
 			{
-				m_OnKeyUpDelegate(hWnd, nChar, nFlags, out CheckDefaultHandler);
+				m_OnKeyUpDelegate(keyCode, count, flags, out cancel);
 			}
 		}
-		public void OnChar(int hWnd, int nChar, int nFlags, ref bool CheckDefaultHandler)
+		public void OnChar(int character, int count, int flags, ref bool cancel)
 		{
 			if (m_OnCharDelegate != null)
 			{
-				m_OnCharDelegate(hWnd, nChar, nFlags, out CheckDefaultHandler);
+				m_OnCharDelegate(character, count, flags, out cancel);
 			}
 		}
 		/// <summary>
-		/// Mouse notifications have no CheckDefaultHandler, so a handler cannot stop their default
+		/// Mouse notifications have no cancel, so a handler cannot stop their default
 		/// processing.
 		/// </summary>
-		public void OnMouseButtonDown(MouseButtonEnum button, int hWnd, int x, int y)
+		public void OnMouseButtonDown(MouseButtonEnum button, int flags, int x, int y)
 		{
 			if (m_OnMouseButtonDownDelegate != null)
 			{
-				m_OnMouseButtonDownDelegate(button, hWnd, x, y);
+				m_OnMouseButtonDownDelegate(button, flags, x, y);
 			}
 		}
-		public void OnMouseButtonUp(MouseButtonEnum button, int hWnd, int x, int y)
+		public void OnMouseButtonUp(MouseButtonEnum button, int flags, int x, int y)
 		{
 			if (m_OnMouseButtonUpDelegate != null)
 			{
-				m_OnMouseButtonUpDelegate(button, hWnd, x, y);
+				m_OnMouseButtonUpDelegate(button, flags, x, y);
 			}
 		}
-		public void OnMouseDoubleClick(int hWnd, int x, int y)
+		public void OnMouseDoubleClick(int flags, int x, int y)
 		{
 			if (m_OnMouseDoubleClickDelegate != null)
 			{
-				m_OnMouseDoubleClickDelegate(hWnd, x, y);
+				m_OnMouseDoubleClickDelegate(flags, x, y);
 			}
 		}
-		public void OnMouseMove(int hWnd, int x, int y)
+		public void OnMouseMove(int flags, int x, int y)
 		{
 			if (m_OnMouseMoveDelegate != null)
 			{
-				m_OnMouseMoveDelegate(hWnd, x, y);
+				m_OnMouseMoveDelegate(flags, x, y);
 			}
 		}
 		/// <summary>
-		/// The wheel values are forwarded unchanged, and pt is not unpacked into separate
-		/// coordinates.
+		/// The wheel values are forwarded unchanged.
 		/// </summary>
-		public void OnMouseWheel(int hWnd, int nFlags, int zDelta, int pt)
+		public void OnMouseWheel(int flags, int zDelta, int x, int y)
 		{
 			if (m_OnMouseWheelDelegate != null)
 			{
-				m_OnMouseWheelDelegate(hWnd, nFlags, zDelta, pt);
+				m_OnMouseWheelDelegate(flags, zDelta, x, y);
 			}
 		}
 		/// <summary>
 		/// Scroll and scale use out, so the handler alone decides whether default handling runs.
 		/// </summary>
-		public void OnScroll(int nBar, int nScrollCode, int pos, int hWnd, ref bool CheckDefaultHandler)
+		public void OnScroll(int horzScrollBarCode, int vertScrollBarCode, int position, int count, ref bool cancel)
 		{
 			if (m_OnScrollDelegate != null)
 			{
-				m_OnScrollDelegate(nBar, nScrollCode, pos, hWnd, out CheckDefaultHandler);
+				m_OnScrollDelegate(horzScrollBarCode, vertScrollBarCode, position, count, out cancel);
 			}
 		}
-		public void OnScale(int nOption, ref bool CheckDefaultHandler)
+		public void OnScale(int scaleValue, ref bool cancel)
 		{
 			if (m_OnScaleDelegate != null)
 			{
-				m_OnScaleDelegate(nOption, out CheckDefaultHandler);
+				m_OnScaleDelegate(scaleValue, out cancel);
 			}
 		}
 		public void OnVisibleDocumentAreaChange(FRRectangle rect)
@@ -104,102 +103,102 @@ namespace FineReaderVisualComponents
 			}
 		}
 		/// <summary>
-		/// Unlike most handlers, the read and analyze handlers take CheckDefaultHandler by ref. The
+		/// Unlike most handlers, the read and analyze handlers take cancel by ref. The
 		/// component's incoming value is therefore visible to them, and it is kept if they do not
 		/// change it.
 		/// </summary>
-		public void OnReadPage(ref bool CheckDefaultHandler)
+		public void OnReadPage(ref bool cancel)
 		{
 			if (m_OnReadPageDelegate != null)
 			{
-				m_OnReadPageDelegate(ref CheckDefaultHandler);
+				m_OnReadPageDelegate(ref cancel);
 			}
 		}
-		public void OnReadBlocks(IntsCollection ids, ref bool CheckDefaultHandler)
+		public void OnReadBlocks(IntsCollection ids, ref bool cancel)
 		{
 			if (m_OnReadBlocksDelegate != null)
 			{
-				m_OnReadBlocksDelegate(ids, ref CheckDefaultHandler);
+				m_OnReadBlocksDelegate(ids, ref cancel);
 			}
 		}
-		public void OnAnalyzePage(ref bool CheckDefaultHandler)
+		public void OnAnalyzePage(ref bool cancel)
 		{
 			if (m_OnAnalyzePageDelegate != null)
 			{
-				m_OnAnalyzePageDelegate(ref CheckDefaultHandler);
+				m_OnAnalyzePageDelegate(ref cancel);
 			}
 		}
-		public void OnAnalyzeRegion(Region region, ref bool CheckDefaultHandler)
+		public void OnAnalyzeRegion(Region region, ref bool cancel)
 		{
 			if (m_OnAnalyzeRegionDelegate != null)
 			{
-				m_OnAnalyzeRegionDelegate(region, ref CheckDefaultHandler);
+				m_OnAnalyzeRegionDelegate(region, ref cancel);
 			}
 		}
-		public void OnAnalyzeTable(int id, ref bool CheckDefaultHandler)
+		public void OnAnalyzeTable(int blockIndex, ref bool cancel)
 		{
 			if (m_OnAnalyzeTableDelegate != null)
 			{
-				m_OnAnalyzeTableDelegate(id, ref CheckDefaultHandler);
+				m_OnAnalyzeTableDelegate(blockIndex, ref cancel);
 			}
 		}
 		/// <summary>
 		/// This is a pure notification after the selection has changed, with no way to veto it.
 		/// </summary>
-		public void OnBlockSelectionChanged(int id, bool bSelected)
+		public void OnBlockSelectionChanged(int blockIndex, bool selected)
 		{
 			if (m_OnBlockSelectionChangedDelegate != null)
 			{
-				m_OnBlockSelectionChangedDelegate(id, bSelected);
+				m_OnBlockSelectionChangedDelegate(blockIndex, selected);
 			}
 		}
-		public void OnTableCellsSelected(int tableId, FRRectangle rect)
+		public void OnTableCellsSelected(int blockIndex, FRRectangle rect)
 		{
 			if (m_OnTableCellsSelectedDelegate != null)
 			{
-				m_OnTableCellsSelectedDelegate(tableId, rect);
+				m_OnTableCellsSelectedDelegate(blockIndex, rect);
 			}
 		}
 		/// <summary>
 		/// The tool handlers use out, so each handler must set whether the component goes on to
 		/// apply the block, region, table or erase edit.
 		/// </summary>
-		public void OnToolAddBlock(BlockTypeEnum type, FRRectangle rect, ref bool CheckDefaultHandler)
+		public void OnToolAddBlock(BlockTypeEnum type, FRRectangle rect, ref bool cancel)
 		{
 			if (m_OnToolAddBlockDelegate != null)
 			{
-				m_OnToolAddBlockDelegate(type, rect, out CheckDefaultHandler);
+				m_OnToolAddBlockDelegate(type, rect, out cancel);
 			}
 		}
-		public void OnToolChangeBlockRegion(IntsCollection ids, Region region, ref bool CheckDefaultHandler)
+		public void OnToolChangeBlockRegion(IntsCollection ids, Region region, ref bool cancel)
 		{
 			if (m_OnToolChangeBlockRegionDelegate != null)
 			{
-				m_OnToolChangeBlockRegionDelegate(ids, region, out CheckDefaultHandler);
+				m_OnToolChangeBlockRegionDelegate(ids, region, out cancel);
 			}
 		}
-		public void OnDeleteBlocks(IntsCollection ids, ref bool CheckDefaultHandler)
+		public void OnDeleteBlocks(IntsCollection ids, ref bool cancel)
 		{
 			if (m_OnDeleteBlocksDelegate != null)
 			{
-				m_OnDeleteBlocksDelegate(ids, out CheckDefaultHandler);
+				m_OnDeleteBlocksDelegate(ids, out cancel);
 			}
 		}
 		/// <summary>
 		/// The border and movement values are passed as received, with no range checks.
 		/// </summary>
-		public void OnToolChangeTable(int tableId, int borderSize, bool leftRightMove, bool leftRightMoveVisual, ref bool CheckDefaultHandler)
+		public void OnToolChangeTable(int blockIndex, int position, bool isVerticalSeparator, bool deleteSeparator, ref bool cancel)
 		{
 			if (m_OnToolChangeTableDelegate != null)
 			{
-				m_OnToolChangeTableDelegate(tableId, borderSize, leftRightMove, leftRightMoveVisual, out CheckDefaultHandler);
+				m_OnToolChangeTableDelegate(blockIndex, position, isVerticalSeparator, deleteSeparator, out cancel);
 			}
 		}
-		public void OnToolEraseRect(FRRectangle rect, int eraserWidth, ref bool CheckDefaultHandler)
+		public void OnToolEraseRect(FRRectangle rect, int pageIndex, ref bool cancel)
 		{
 			if (m_OnToolEraseRectDelegate != null)
 			{
-				m_OnToolEraseRectDelegate(rect, eraserWidth, out CheckDefaultHandler);
+				m_OnToolEraseRectDelegate(rect, pageIndex, out cancel);
 			}
 		}
 		/// <summary>
@@ -213,28 +212,28 @@ namespace FineReaderVisualComponents
 				m_OnActivePageChangedDelegate(activePage);
 			}
 		}
-		public void OnActivePageChanging(FRPage newActivePage, ref bool CheckDefaultHandler)
+		public void OnActivePageChanging(FRPage newActivePage, ref bool cancel)
 		{
 			if (m_OnActivePageChangingDelegate != null)
 			{
-				m_OnActivePageChangingDelegate(newActivePage, out CheckDefaultHandler);
+				m_OnActivePageChangingDelegate(newActivePage, out cancel);
 			}
 		}
 		/// <summary>
 		/// percentCompleted is forwarded without any range check.
 		/// </summary>
-		public void OnProgress(int percentCompleted, ref bool CheckDefaultHandler)
+		public void OnProgress(int percentCompleted, ref bool cancel)
 		{
 			if (m_OnProgressDelegate != null)
 			{
-				m_OnProgressDelegate(percentCompleted, out CheckDefaultHandler);
+				m_OnProgressDelegate(percentCompleted, out cancel);
 			}
 		}
-		public void OnAfterDblClick(int hWnd, int x, int y)
+		public void OnAfterDblClick(int blockIndex, int x, int y)
 		{
 			if (m_OnAfterDblClickDelegate != null)
 			{
-				m_OnAfterDblClickDelegate(hWnd, x, y);
+				m_OnAfterDblClickDelegate(blockIndex, x, y);
 			}
 		}
 		public void OnSelectTool(BoxEditorToolEnum tool)
@@ -248,50 +247,50 @@ namespace FineReaderVisualComponents
 		/// The image-edit handlers receive the page index collection as given. A handler that sets
 		/// the flag to false leaves it to the handler to perform the edit.
 		/// </summary>
-		public void OnEditImages(IntsCollection indicesColl, MenuItemEnum menuItem, ref bool CheckDefaultHandler)
+		public void OnEditImages(IntsCollection indicesColl, MenuItemEnum menuItem, ref bool cancel)
 		{
 			if (m_OnEditImagesDelegate != null)
 			{
-				m_OnEditImagesDelegate(indicesColl, menuItem, out CheckDefaultHandler);
+				m_OnEditImagesDelegate(indicesColl, menuItem, out cancel);
 			}
 		}
-		public void OnCorrectResolution(IntsCollection indicesColl, int dpiX, ref bool CheckDefaultHandler)
+		public void OnCorrectResolution(IntsCollection indicesColl, int dpiX, ref bool cancel)
 		{
 			if (m_OnCorrectResolutionDelegate != null)
 			{
-				m_OnCorrectResolutionDelegate(indicesColl, dpiX, out CheckDefaultHandler);
+				m_OnCorrectResolutionDelegate(indicesColl, dpiX, out cancel);
 			}
 		}
-		public void OnCropImages(IntsCollection indicesColl, FRRectangle cropRectanle, ref bool CheckDefaultHandler)
+		public void OnCropImages(IntsCollection indicesColl, FRRectangle cropRectangle, ref bool cancel)
 		{
 			if (m_OnCropImagesDelegate != null)
 			{
-				m_OnCropImagesDelegate(indicesColl, cropRectanle, out CheckDefaultHandler);
+				m_OnCropImagesDelegate(indicesColl, cropRectangle, out cancel);
 			}
 		}
-		public void OnSplitImages(IntsCollection indicesColl, RegionsCollection splitRegions, ref bool CheckDefaultHandler)
+		public void OnSplitImages(IntsCollection indicesColl, RegionsCollection splitRegions, ref bool cancel)
 		{
 			if (m_OnSplitImagesDelegate != null)
 			{
-				m_OnSplitImagesDelegate(indicesColl, splitRegions, out CheckDefaultHandler);
+				m_OnSplitImagesDelegate(indicesColl, splitRegions, out cancel);
 			}
 		}
 		/// <summary>
 		/// The four corners are forwarded in clockwise order starting at the top left; the delegate
 		/// must expect that order.
 		/// </summary>
-		public void OnCorrectPerspective(int pageIndex, Point topLeft, Point topRight, Point bottomRight, Point bottomLeft, ref bool CheckDefaultHandler)
+		public void OnCorrectPerspective(int pageIndex, Point topLeft, Point topRight, Point bottomRight, Point bottomLeft, ref bool cancel)
 		{
 			if (m_OnCorrectPerspectiveDelegate != null)
 			{
-				m_OnCorrectPerspectiveDelegate(pageIndex, topLeft, topRight, bottomRight, bottomLeft, out CheckDefaultHandler);
+				m_OnCorrectPerspectiveDelegate(pageIndex, topLeft, topRight, bottomRight, bottomLeft, out cancel);
 			}
 		}
-		public void OnLocked(bool Block)
+		public void OnLocked(bool locked)
 		{
 			if (m_OnLockedDelegate != null)
 			{
-				m_OnLockedDelegate(Block);
+				m_OnLockedDelegate(locked);
 			}
 		}
 		/// <summary>
@@ -332,11 +331,11 @@ namespace FineReaderVisualComponents
 				m_OnBlockAddedDelegate(blockId);
 			}
 		}
-		public void OnChangeBlockType(int blockId, BlockTypeEnum blockType, ref bool CheckDefaultHandler)
+		public void OnChangeBlockType(int blockId, BlockTypeEnum blockType, ref bool cancel)
 		{
 			if (m_OnChangeBlockTypeDelegate != null)
 			{
-				m_OnChangeBlockTypeDelegate(blockId, blockType, out CheckDefaultHandler);
+				m_OnChangeBlockTypeDelegate(blockId, blockType, out cancel);
 			}
 		}
 		/// <summary>
