@@ -13,13 +13,13 @@ namespace FineReaderVisualComponents
     {
         public DICommandEvents_OnCommandEventHandler m_OnCommandDelegate;
         public int m_dwCookie;
-        public void OnCommand(MenuItemEnum a, ref bool b)
+        public void OnCommand(MenuItemEnum menuItem, ref bool cancel)
         {
             if (m_OnCommandDelegate != null)
             {
                 // The handler's out value is passed back to the component through the ref
                 // parameter.
-                m_OnCommandDelegate(a, out b);
+                m_OnCommandDelegate(menuItem, out cancel);
             }
         }
 
@@ -42,7 +42,7 @@ namespace FineReaderVisualComponents
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             System.Guid gEventGUID = new Guid(new byte[] { 6, 214, 48, 239, 146, 95, 72, 78, 149, 179, 143, 246, 212, 34, 84, 99 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gEventGUID, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -56,11 +56,11 @@ namespace FineReaderVisualComponents
                     Init();
                 }
                 ICommandEvents_SinkHelper pUnkSink = new ICommandEvents_SinkHelper();
-                int o;
+                int cookie;
                 // Each handler gets its own sink and Advise call. The returned cookie is the only
                 // way to Unadvise that sink later.
-                m_ConnectionPoint.Advise(pUnkSink, out o);
-                pUnkSink.m_dwCookie = o;
+                m_ConnectionPoint.Advise(pUnkSink, out cookie);
+                pUnkSink.m_dwCookie = cookie;
                 pUnkSink.m_OnCommandDelegate = handler;
                 m_aEventSinkHelpers.Add(pUnkSink);
             }
@@ -107,10 +107,10 @@ namespace FineReaderVisualComponents
             }
         }
 
-        public ICommandEvents_EventProvider(object pointCont)
+        public ICommandEvents_EventProvider(object connectionPointContainer)
         {
             // Held weakly so this provider does not keep the container alive.
-            m_wkConnectionPointContainer=new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pointCont,false);
+            m_wkConnectionPointContainer=new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer,false);
         }
 
         public void Dispose()

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Collections;
-using System.Reflection;
 using System.Runtime.InteropServices.ComTypes;
 using System.Security.Permissions;
 namespace FineReaderVisualComponents

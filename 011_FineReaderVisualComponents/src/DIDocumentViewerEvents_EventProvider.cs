@@ -43,7 +43,7 @@ namespace FineReaderVisualComponents
             tmpGuid = new System.Guid(new byte[] { 0xaf, 0x12, 0x4d, 0x8b, 0xce, 0x27, 0xfa, 0x4b, 0xa5, 0, 0x80, 0x97, 0x47, 0x13, 0x75, 0x7a });
 
             ((ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
-            m_ConnectionPoint = ((ComTypes.IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             // A fresh list is made each time a connection opens. This is how state left behind by
             // a release is reset.
             m_aEventSinkHelpers = new ArrayList();

@@ -41,7 +41,7 @@ namespace FineReaderVisualComponents
             System.Runtime.InteropServices.ComTypes.IConnectionPoint aConnectionPoint = null;
             // Target is read once. The container must still be alive at this point, since nothing
             // here holds a strong reference to it between construction and the first subscription.
-            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer wkRCW = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target);
+            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target);
             // Interface ID of the outgoing interface whose connection point every sink helper is
             // advised on. Guid is built here from its 16 raw bytes.
             Guid aGuid = new Guid(new Byte[] { 171, 17, 75, 230, 163, 25, 222, 72, 159, 167, 248, 3, 39, 169, 188, 24 });
@@ -49,7 +49,7 @@ namespace FineReaderVisualComponents
             // FindConnectionPoint throws if the container has no connection point for this ID. In
             // that case neither field below is assigned, so m_ConnectionPoint stays null and the
             // next add calls Init again.
-            wkRCW.FindConnectionPoint(ref aGuid,
+            connectionPointContainer.FindConnectionPoint(ref aGuid,
                                       out aConnectionPoint);
             // Both fields are assigned only after the lookup succeeded, so a failed lookup leaves
             // the provider exactly as it was.
@@ -118,10 +118,10 @@ namespace FineReaderVisualComponents
                     // The count is read before RemoveAt, so it still includes the sink about to be
                     // removed. A value of 1 means this sink was the last one for any event, not
                     // just for OnKeyDown.
-                    int aSinkId = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
                     // Indexing up to the pre-removal count is in range only because the loop
                     // breaks straight after the single RemoveAt.
-                    for (int i = 0; i < aSinkId; i++)
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -140,7 +140,7 @@ namespace FineReaderVisualComponents
                             // same connection point, so it must stay. For example, with three
                             // sinks the count is 3, so only this one cookie is unadvised and the
                             // loop ends.
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             // The last sink is gone, so the connection point is released now
                             // rather than at garbage collection. Both fields are then cleared
@@ -198,8 +198,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -207,7 +207,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -259,8 +259,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -268,7 +268,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -320,8 +320,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -329,7 +329,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -381,8 +381,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -390,7 +390,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -442,8 +442,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -451,7 +451,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -503,8 +503,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -512,7 +512,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -564,8 +564,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -573,7 +573,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -625,8 +625,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -634,7 +634,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -685,8 +685,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -694,7 +694,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -746,8 +746,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -755,7 +755,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -807,8 +807,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -816,7 +816,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -868,8 +868,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -877,7 +877,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -929,8 +929,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -938,7 +938,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -990,8 +990,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -999,7 +999,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1051,8 +1051,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1060,7 +1060,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1112,8 +1112,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1121,7 +1121,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1173,8 +1173,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1182,7 +1182,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1234,8 +1234,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1243,7 +1243,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1294,8 +1294,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1303,7 +1303,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1354,8 +1354,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1363,7 +1363,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1415,8 +1415,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1424,7 +1424,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1475,8 +1475,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1484,7 +1484,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1536,8 +1536,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1545,7 +1545,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1597,8 +1597,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1606,7 +1606,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1658,8 +1658,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1667,7 +1667,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1719,8 +1719,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1728,7 +1728,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1780,8 +1780,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1789,7 +1789,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1840,8 +1840,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1849,7 +1849,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1900,8 +1900,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1909,7 +1909,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -1960,8 +1960,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -1969,7 +1969,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2021,8 +2021,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2030,7 +2030,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2082,8 +2082,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2091,7 +2091,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2143,8 +2143,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2152,7 +2152,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2204,8 +2204,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2213,7 +2213,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2264,8 +2264,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2273,7 +2273,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2324,8 +2324,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2333,7 +2333,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2385,8 +2385,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2394,7 +2394,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2446,8 +2446,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2455,7 +2455,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;
@@ -2507,8 +2507,8 @@ namespace FineReaderVisualComponents
                 Monitor.Enter(this);
                 if (m_aEventSinkHelpers != null)
                 {
-                    int aSinkId = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < aSinkId; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
                         DIImageViewerEvents_SinkHelper aDIImageViewerEvents_SinkHelper = ((DIImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[i]));
 
@@ -2516,7 +2516,7 @@ namespace FineReaderVisualComponents
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aDIImageViewerEvents_SinkHelper.m_dwCookie);
-                            if (aSinkId > 1)
+                            if (count > 1)
                                 break;
                             Marshal.ReleaseComObject(m_ConnectionPoint);
                             m_ConnectionPoint = null;

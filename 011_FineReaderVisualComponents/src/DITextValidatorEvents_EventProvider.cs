@@ -47,7 +47,7 @@ namespace FineReaderVisualComponents {
             iidBytes[15] = 219;
             eventsIid = new System.Guid(iidBytes);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsIid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // The list is created after the lookup succeeds, so a failed Init leaves the provider
             // in its uninitialized state and the next add retries.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -67,7 +67,7 @@ namespace FineReaderVisualComponents {
                     // Locks on the provider instance. With the lockTaken overload, Exit runs only
                     // if the lock was really acquired. Any other code that locks this instance
                     // contends with every event accessor.
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     // Lazy setup. The connection point is looked up on the first subscription and
                     // again after the last sink has been removed.
                     if (m_ConnectionPoint == null) {
@@ -77,7 +77,7 @@ namespace FineReaderVisualComponents {
                     cookie = 0;
                     // Advise runs before the helper enters the list. If Advise throws, nothing is
                     // recorded and the list is unchanged.
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     // The cookie is the only handle that Unadvise accepts, so remove needs it to
                     // disconnect this exact sink.
                     sinkHelper.m_dwCookie = cookie;
@@ -85,10 +85,10 @@ namespace FineReaderVisualComponents {
                     // null. The remove search relies on this to skip sinks that belong to other
                     // events.
                     sinkHelper.m_OnKeyDownDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace FineReaderVisualComponents {
                 try {
                     // Same locking rule as add, so adds and removes of all events are serialized
                     // against each other.
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         // The count is read before any removal. The loop leaves right after
                         // RemoveAt, so the stale count is never used as an index.
@@ -129,7 +129,7 @@ namespace FineReaderVisualComponents {
                                     // That was the last sink. The runtime wrapper of the
                                     // connection point is released, and both fields are cleared so
                                     // the next add runs Init again.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -140,7 +140,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -156,19 +156,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnKeyUpDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -178,7 +178,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -194,7 +194,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -205,7 +205,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -221,19 +221,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnCharDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -243,7 +243,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -257,7 +257,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -268,7 +268,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -284,19 +284,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnMouseButtonDownDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -306,7 +306,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -320,7 +320,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -331,7 +331,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -347,19 +347,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnMouseButtonUpDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -369,7 +369,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -383,7 +383,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -394,7 +394,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -410,19 +410,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnMouseDoubleClickDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -432,7 +432,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -446,7 +446,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -457,7 +457,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -473,19 +473,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnMouseMoveDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -495,7 +495,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -509,7 +509,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -520,7 +520,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -536,19 +536,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnMouseWheelDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -558,7 +558,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -572,7 +572,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -583,7 +583,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -599,19 +599,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnScrollDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -621,7 +621,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -635,7 +635,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -646,7 +646,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -662,19 +662,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnSymbolSelectedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -684,7 +684,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -698,7 +698,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -709,7 +709,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -725,19 +725,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnSelectionChangedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -747,7 +747,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -761,7 +761,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -772,7 +772,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -788,19 +788,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnSpellingCompletedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -810,7 +810,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -824,7 +824,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -835,7 +835,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -851,19 +851,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnValidationEventDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -873,7 +873,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -887,7 +887,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -898,7 +898,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -914,19 +914,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnActivePageChangedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -936,7 +936,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -950,7 +950,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -961,7 +961,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -977,19 +977,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnDocumentChangedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -999,7 +999,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -1013,7 +1013,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -1024,7 +1024,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -1040,19 +1040,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnOptionsChangedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -1062,7 +1062,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -1076,7 +1076,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -1087,7 +1087,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -1103,19 +1103,19 @@ namespace FineReaderVisualComponents {
                 int cookie;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_ConnectionPoint == null) {
                         Init();
                     }
                     sinkHelper = new DITextValidatorEvents_SinkHelper();
                     cookie = 0;
-                    m_ConnectionPoint.Advise((object)sinkHelper, out cookie);
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_OnLockedDelegate = value;
-                    m_aEventSinkHelpers.Add((object)sinkHelper);
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -1125,7 +1125,7 @@ namespace FineReaderVisualComponents {
                 DITextValidatorEvents_SinkHelper sinkHelper;
                 bool lockTaken = false;
                 try {
-                    System.Threading.Monitor.Enter((object)this, ref lockTaken);
+                    System.Threading.Monitor.Enter(this, ref lockTaken);
                     if (m_aEventSinkHelpers != null) {
                         count = m_aEventSinkHelpers.Count;
                         index = 0;
@@ -1139,7 +1139,7 @@ namespace FineReaderVisualComponents {
                                     if (count > 1) {
                                         break;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                     break;
@@ -1150,7 +1150,7 @@ namespace FineReaderVisualComponents {
                     }
                 } finally {
                     if (lockTaken) {
-                        System.Threading.Monitor.Exit((object)this);
+                        System.Threading.Monitor.Exit(this);
                     }
                 }
             }
@@ -1162,7 +1162,7 @@ namespace FineReaderVisualComponents {
         /// first subscription.
         /// </summary>
         public DITextValidatorEvents_EventProvider(object connectionPointContainer) {
-            m_wkConnectionPointContainer = new System.WeakReference((object)(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
+            m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
         /// <summary>
         /// Unadvises every helper still advised and releases the connection point.

@@ -42,9 +42,9 @@ namespace FineReaderVisualComponents
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface ID of the outgoing event interface. It has to match the interface the sink
             // helper implements, or the source will not accept the sink in Advise.
-            System.Guid g = new System.Guid(new byte[] { 61, 45, 90, 229, 121, 169, 189, 74, 155, 163, 236, 50, 156, 249, 26, 230 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            System.Guid eventsIid = new System.Guid(new byte[] { 61, 45, 90, 229, 121, 169, 189, 74, 155, 163, 236, 50, 156, 249, 26, 230 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsIid, out pCP);
+            this.m_ConnectionPoint = pCP;
             // A fresh list for each connect cycle. Every sink from an earlier cycle was unadvised
             // before the list was dropped.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -54,7 +54,7 @@ namespace FineReaderVisualComponents
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint iConnectionPoint = null;
-			Guid iID_IConnectionPoint = new Guid(new byte[16]
+			Guid eventsIid = new Guid(new byte[16]
 			{
 				40,
 				107,
@@ -73,8 +73,8 @@ namespace FineReaderVisualComponents
 				110,
 				235
 			});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iID_IConnectionPoint, out iConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)iConnectionPoint;
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsIid, out iConnectionPoint);
+			m_ConnectionPoint = iConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -87,29 +87,29 @@ namespace FineReaderVisualComponents
 				{
 					// Add, remove and Init all lock this instance, so the list, the connection
 					// point and the cookies change together.
-					global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+					global::System.Threading.Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						// The connection point is looked up lazily on the first add and again
 						// after the last remove released it.
 						Init();
 					}
-					DIDocumentIndexerEvents_SinkHelper element = new DIDocumentIndexerEvents_SinkHelper();
+					DIDocumentIndexerEvents_SinkHelper sinkHelper = new DIDocumentIndexerEvents_SinkHelper();
 					int pdwCookie = 0;
 					// The sink is advised before its delegate is set, so a click arriving in
 					// between reaches a null delegate and is dropped by the check in OnClick.
-					m_ConnectionPoint.Advise((object)element, out pdwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 					// The cookie is the only handle Unadvise accepts, so it is stored with its
 					// sink.
-					element.m_dwCookie = pdwCookie;
-					element.m_OnClickDelegate = value;
-					m_aEventSinkHelpers.Add((object)element);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
 					if (lockTaken)
 					{
-						global::System.Threading.Monitor.Exit((object)this);
+						global::System.Threading.Monitor.Exit(this);
 					}
 				}
 			}
@@ -118,7 +118,7 @@ namespace FineReaderVisualComponents
 				bool lockTaken = false;
 				try
 				{
-					global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+					global::System.Threading.Monitor.Enter(this, ref lockTaken);
 					// A remove before any add, or after the last sink is gone, finds the list null
 					// and does nothing.
 					if (m_aEventSinkHelpers != null)
@@ -134,7 +134,7 @@ namespace FineReaderVisualComponents
 								// delegate for the same method and instance removes the handler;
 								// only the first match is dropped, so a handler added twice must
 								// be removed twice.
-								if (sinkHelper.m_OnClickDelegate != null && ((object)sinkHelper.m_OnClickDelegate).Equals((object)value))
+								if (sinkHelper.m_OnClickDelegate != null && sinkHelper.m_OnClickDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -148,14 +148,13 @@ namespace FineReaderVisualComponents
 									// The connection point is released and both fields are nulled,
 									// so a later add runs Init again and a later remove is a
 									// no-op.
-									Marshal.ReleaseComObject((object)m_ConnectionPoint);
+									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
 									m_aEventSinkHelpers = null;
 									break;
 								}
-								int nextIndex = index + 1;
-								index = nextIndex;
-								if (nextIndex >= count)
+								index++;
+								if (index >= count)
 								{
 									break;
 								}
@@ -167,17 +166,17 @@ namespace FineReaderVisualComponents
 				{
 					if (lockTaken)
 					{
-						global::System.Threading.Monitor.Exit((object)this);
+						global::System.Threading.Monitor.Exit(this);
 					}
 				}
 			}
 		}
 
-		public DIDocumentIndexerEvents_EventProvider(object obj)
+		public DIDocumentIndexerEvents_EventProvider(object connectionPointContainer)
 		{
 			// The cast makes construction fail at once if the object is not a connection point
 			// container.
-			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj, trackResurrection: false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, trackResurrection: false);
 		}
 
 		public void Dispose()
@@ -193,7 +192,7 @@ namespace FineReaderVisualComponents
 					m_aEventSinkHelpers = null;
 				}
 			}
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 
@@ -212,7 +211,7 @@ namespace FineReaderVisualComponents
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint iConnectionPoint = null;
-			Guid iID_IConnectionPoint = new Guid(new byte[16]
+			Guid eventsIid = new Guid(new byte[16]
 			{
 				143,
 				128,
@@ -231,8 +230,8 @@ namespace FineReaderVisualComponents
 				63,
 				183
 			});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iID_IConnectionPoint, out iConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)iConnectionPoint;
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref eventsIid, out iConnectionPoint);
+			m_ConnectionPoint = iConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -243,23 +242,23 @@ namespace FineReaderVisualComponents
 				bool lockTaken = false;
 				try
 				{
-					global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+					global::System.Threading.Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						Init();
 					}
-					IDocumentIndexerEvents_SinkHelper element = new IDocumentIndexerEvents_SinkHelper();
+					IDocumentIndexerEvents_SinkHelper sinkHelper = new IDocumentIndexerEvents_SinkHelper();
 					int pdwCookie = 0;
-					m_ConnectionPoint.Advise((object)element, out pdwCookie);
-					element.m_dwCookie = pdwCookie;
-					element.m_OnClickDelegate = value;
-					m_aEventSinkHelpers.Add((object)element);
+					m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
 					if (lockTaken)
 					{
-						global::System.Threading.Monitor.Exit((object)this);
+						global::System.Threading.Monitor.Exit(this);
 					}
 				}
 			}
@@ -268,7 +267,7 @@ namespace FineReaderVisualComponents
 				bool lockTaken = false;
 				try
 				{
-					global::System.Threading.Monitor.Enter((object)this, ref lockTaken);
+					global::System.Threading.Monitor.Enter(this, ref lockTaken);
 					if (m_aEventSinkHelpers != null)
 					{
 						int count = m_aEventSinkHelpers.Count;
@@ -278,7 +277,7 @@ namespace FineReaderVisualComponents
 							while (true)
 							{
 								IDocumentIndexerEvents_SinkHelper sinkHelper = (IDocumentIndexerEvents_SinkHelper)m_aEventSinkHelpers[index];
-								if (sinkHelper.m_OnClickDelegate != null && ((object)sinkHelper.m_OnClickDelegate).Equals((object)value))
+								if (sinkHelper.m_OnClickDelegate != null && sinkHelper.m_OnClickDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -286,14 +285,13 @@ namespace FineReaderVisualComponents
 									{
 										break;
 									}
-									Marshal.ReleaseComObject((object)m_ConnectionPoint);
+									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
 									m_aEventSinkHelpers = null;
 									break;
 								}
-								int nextIndex = index + 1;
-								index = nextIndex;
-								if (nextIndex >= count)
+								index++;
+								if (index >= count)
 								{
 									break;
 								}
@@ -305,15 +303,15 @@ namespace FineReaderVisualComponents
 				{
 					if (lockTaken)
 					{
-						global::System.Threading.Monitor.Exit((object)this);
+						global::System.Threading.Monitor.Exit(this);
 					}
 				}
 			}
 		}
 
-		public IDocumentIndexerEvents_EventProvider(object obj)
+		public IDocumentIndexerEvents_EventProvider(object connectionPointContainer)
 		{
-			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj, trackResurrection: false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, trackResurrection: false);
 		}
 
 		public void Dispose()
@@ -329,7 +327,7 @@ namespace FineReaderVisualComponents
 					m_aEventSinkHelpers = null;
 				}
 			}
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 

@@ -32,13 +32,13 @@ namespace FineReaderVisualComponents
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             // The sixteen bytes are the interface ID of the event interface the component fires.
             // If FindConnectionPoint fails, neither field is set and the provider stays
             // unsubscribed.
             System.Guid guid = new System.Guid(new byte[] { 141, 103, 94, 90, 160, 62, 169, 68, 187, 12, 71, 150, 181, 142, 202, 30 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

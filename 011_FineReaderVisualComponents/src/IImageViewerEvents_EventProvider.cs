@@ -32,19 +32,19 @@ namespace FineReaderVisualComponents {
         /// still reachable through the weak reference, because Target is cast and used directly.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer wkCpContainer = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPointContainer connectionPointContainer = null;
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
             // FindConnectionPoint is queried with this IID. The point it returns delivers the
             // events that every add_ and remove_ pair in this class subscribes to.
             System.Guid guid = (new System.Guid(@"31700485-D010-40E8-B04C-E2C2196DEA73")) /* IID_IImageViewerEvents */;
             // Convert the weak reference for the container object to the interface needed to
             // support the connection points.
-            wkCpContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target);
+            connectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target);
             // Find the connection point.
-            wkCpContainer.FindConnectionPoint(ref guid, out cp);
+            connectionPointContainer.FindConnectionPoint(ref guid, out cp);
             // If FindConnectionPoint throws, this assignment never runs and m_ConnectionPoint
             // stays null, so the next add retries Init.
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            m_ConnectionPoint = cp;
             // The list is created only together with the connection point, and the two are cleared
             // together in remove. Add tests one field and remove tests the other, which relies on
             // them being null or non-null as a pair.
@@ -121,7 +121,7 @@ namespace FineReaderVisualComponents {
                             // invocation list for multicast delegates, so a separately created but
                             // equal delegate also matches. Only the first match in add order is
                             // removed, so a handler added twice needs two removes.
-                            if (((System.Delegate)(sinkHelper.m_OnKeyDownDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnKeyDownDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 // The cookie identifies this helper's own subscription. Other
                                 // helpers, including ones for the same handler, stay advised.
@@ -198,7 +198,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnKeyUpDelegate)) {
                             // Equal delegates match, not only the same instance. The first match
                             // in add order wins.
-                            if (((System.Delegate)(sinkHelper.m_OnKeyUpDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnKeyUpDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The connection point is kept while any helper of any event
@@ -271,7 +271,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnCharDelegate)) {
                             // Matches by target and method. Repeated adds of one handler need one
                             // remove each.
-                            if (((System.Delegate)(sinkHelper.m_OnCharDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnCharDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count is taken before the removal, so a value above one
@@ -341,7 +341,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnMouseButtonDownDelegate)) {
                             // Only the first equal delegate in the list is unsubscribed per call.
-                            if (((System.Delegate)(sinkHelper.m_OnMouseButtonDownDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnMouseButtonDownDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other events' helpers keep the shared connection point alive.
@@ -411,7 +411,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnMouseButtonUpDelegate)) {
                             // Helpers from other events have null here and were skipped above.
-                            if (((System.Delegate)(sinkHelper.m_OnMouseButtonUpDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnMouseButtonUpDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal means the connection
@@ -483,7 +483,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnMouseDoubleClickDelegate)) {
                             // Delegate equality, so a new delegate for the same method and target
                             // also matches.
-                            if (((System.Delegate)(sinkHelper.m_OnMouseDoubleClickDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnMouseDoubleClickDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop after one removal while other helpers remain.
@@ -553,7 +553,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnMouseMoveDelegate)) {
                             // The first equal delegate in add order is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnMouseMoveDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnMouseMoveDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The size before removal decides whether the connection point is
@@ -623,7 +623,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnMouseWheelDelegate)) {
                             // Matches target and method. Only one match is removed per call.
-                            if (((System.Delegate)(sinkHelper.m_OnMouseWheelDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnMouseWheelDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still use the connection point.
@@ -693,7 +693,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnScrollDelegate)) {
                             // Equal delegates match. A handler added twice needs two calls.
-                            if (((System.Delegate)(sinkHelper.m_OnScrollDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnScrollDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount predates RemoveAt. Above one, keep the connection point.
@@ -762,7 +762,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnScaleDelegate)) {
                             // The first equal delegate in the list is unsubscribed.
-                            if (((System.Delegate)(sinkHelper.m_OnScaleDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnScaleDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Keep the shared connection point while helpers remain.
@@ -831,7 +831,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnVisibleDocumentAreaChangeDelegate)) {
                             // Matches by delegate equality, first match only.
-                            if (((System.Delegate)(sinkHelper.m_OnVisibleDocumentAreaChangeDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnVisibleDocumentAreaChangeDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count from before the removal tells whether helpers remain.
@@ -901,7 +901,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnReadPageDelegate)) {
                             // Helpers for other events are skipped because this field is null on
                             // them.
-                            if (((System.Delegate)(sinkHelper.m_OnReadPageDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnReadPageDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still need the connection point.
@@ -970,7 +970,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnReadBlocksDelegate)) {
                             // Equal, not identical, delegates match. One removal per call.
-                            if (((System.Delegate)(sinkHelper.m_OnReadBlocksDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnReadBlocksDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal keeps the connection
@@ -1040,7 +1040,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnAnalyzePageDelegate)) {
                             // The first equal delegate in add order is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnAnalyzePageDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnAnalyzePageDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop here while other helpers remain.
@@ -1109,7 +1109,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnAnalyzeRegionDelegate)) {
                             // Delegate equality compares target and method.
-                            if (((System.Delegate)(sinkHelper.m_OnAnalyzeRegionDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnAnalyzeRegionDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount is the size before RemoveAt.
@@ -1178,7 +1178,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnAnalyzeTableDelegate)) {
                             // Only one matching helper is removed per call.
-                            if (((System.Delegate)(sinkHelper.m_OnAnalyzeTableDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnAnalyzeTableDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Keep the connection point while any helper is left.
@@ -1247,7 +1247,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnBlockSelectionChangedDelegate)) {
                             // Matches the first equal delegate in the list.
-                            if (((System.Delegate)(sinkHelper.m_OnBlockSelectionChangedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnBlockSelectionChangedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still rely on the shared connection point.
@@ -1316,7 +1316,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnTableCellsSelectedDelegate)) {
                             // Equal delegates match. Two adds need two removes.
-                            if (((System.Delegate)(sinkHelper.m_OnTableCellsSelectedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnTableCellsSelectedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count taken before removal decides whether to keep the
@@ -1387,7 +1387,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnToolAddBlockDelegate)) {
                             // The first equal delegate in add order is unsubscribed.
-                            if (((System.Delegate)(sinkHelper.m_OnToolAddBlockDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnToolAddBlockDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop after one removal while others remain.
@@ -1456,7 +1456,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnToolChangeBlockRegionDelegate)) {
                             // Matches by target and method, first match only.
-                            if (((System.Delegate)(sinkHelper.m_OnToolChangeBlockRegionDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnToolChangeBlockRegionDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal keeps the connection
@@ -1526,7 +1526,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnDeleteBlocksDelegate)) {
                             // Helpers for other events have null here and are skipped.
-                            if (((System.Delegate)(sinkHelper.m_OnDeleteBlocksDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnDeleteBlocksDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount predates RemoveAt.
@@ -1595,7 +1595,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnToolChangeTableDelegate)) {
                             // Equal delegates match. Only one is removed per call.
-                            if (((System.Delegate)(sinkHelper.m_OnToolChangeTableDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnToolChangeTableDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still need the connection point.
@@ -1664,7 +1664,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnToolEraseRectDelegate)) {
                             // The first equal delegate in the list is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnToolEraseRectDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnToolEraseRectDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Keep the shared connection point while helpers remain.
@@ -1733,7 +1733,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnActivePageChangedDelegate)) {
                             // Delegate equality, first match in add order.
-                            if (((System.Delegate)(sinkHelper.m_OnActivePageChangedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnActivePageChangedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The size before removal decides whether helpers remain.
@@ -1803,7 +1803,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnActivePageChangingDelegate)) {
                             // Matches target and method. A repeated handler needs repeated
                             // removes.
-                            if (((System.Delegate)(sinkHelper.m_OnActivePageChangingDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnActivePageChangingDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop here while other helpers exist.
@@ -1872,7 +1872,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnProgressDelegate)) {
                             // The first equal delegate is unsubscribed.
-                            if (((System.Delegate)(sinkHelper.m_OnProgressDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnProgressDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal keeps the connection
@@ -1943,7 +1943,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnAfterDblClickDelegate)) {
                             // Helpers from other events are skipped since this field is null on
                             // them.
-                            if (((System.Delegate)(sinkHelper.m_OnAfterDblClickDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnAfterDblClickDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount is the count before RemoveAt.
@@ -2012,7 +2012,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnSelectToolDelegate)) {
                             // Equal delegates match. One removal per call.
-                            if (((System.Delegate)(sinkHelper.m_OnSelectToolDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnSelectToolDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still use the connection point.
@@ -2081,7 +2081,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnEditImagesDelegate)) {
                             // The first equal delegate in add order is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnEditImagesDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnEditImagesDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Keep the connection point while any helper is left.
@@ -2150,7 +2150,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnCorrectResolutionDelegate)) {
                             // Matches by target and method.
-                            if (((System.Delegate)(sinkHelper.m_OnCorrectResolutionDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnCorrectResolutionDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count before removal decides whether to keep the connection
@@ -2220,7 +2220,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnCropImagesDelegate)) {
                             // Only the first equal delegate is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnCropImagesDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnCropImagesDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop after one removal while others remain.
@@ -2289,7 +2289,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnSplitImagesDelegate)) {
                             // Equal delegates match. Two adds need two removes.
-                            if (((System.Delegate)(sinkHelper.m_OnSplitImagesDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnSplitImagesDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount predates RemoveAt.
@@ -2358,7 +2358,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnCorrectPerspectiveDelegate)) {
                             // The first equal delegate in add order is unsubscribed.
-                            if (((System.Delegate)(sinkHelper.m_OnCorrectPerspectiveDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnCorrectPerspectiveDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still need the shared connection point.
@@ -2427,7 +2427,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnLockedDelegate)) {
                             // Matches by delegate equality, first match only.
-                            if (((System.Delegate)(sinkHelper.m_OnLockedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnLockedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal keeps the connection
@@ -2497,7 +2497,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnOptionsChangedDelegate)) {
                             // Helpers for other events have null here and are skipped.
-                            if (((System.Delegate)(sinkHelper.m_OnOptionsChangedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnOptionsChangedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The size before removal tells whether helpers remain.
@@ -2566,7 +2566,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnPagesSelectionChangedDelegate)) {
                             // Equal delegates match. One removal per call.
-                            if (((System.Delegate)(sinkHelper.m_OnPagesSelectionChangedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnPagesSelectionChangedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Keep the connection point while helpers remain.
@@ -2635,7 +2635,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnLongOperationStartedDelegate)) {
                             // The first equal delegate in add order is removed.
-                            if (((System.Delegate)(sinkHelper.m_OnLongOperationStartedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnLongOperationStartedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other helpers still use the connection point.
@@ -2705,7 +2705,7 @@ namespace FineReaderVisualComponents {
                         if ((null != sinkHelper.m_OnLongOperationFinishedDelegate)) {
                             // Matches target and method. A repeated handler needs repeated
                             // removes.
-                            if (((System.Delegate)(sinkHelper.m_OnLongOperationFinishedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnLongOperationFinishedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // nCount is the count before RemoveAt.
@@ -2774,7 +2774,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnBlockAddedDelegate)) {
                             // Only the first equal delegate is unsubscribed.
-                            if (((System.Delegate)(sinkHelper.m_OnBlockAddedDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnBlockAddedDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Stop after one removal while others remain.
@@ -2843,7 +2843,7 @@ namespace FineReaderVisualComponents {
                         sinkHelper = ((IImageViewerEvents_SinkHelper)(m_aEventSinkHelpers[nCtr]));
                         if ((null != sinkHelper.m_OnChangeBlockTypeDelegate)) {
                             // Equal delegates match, first match in add order.
-                            if (((System.Delegate)(sinkHelper.m_OnChangeBlockTypeDelegate)).Equals(((System.Delegate)(handler)))) {
+                            if (sinkHelper.m_OnChangeBlockTypeDelegate.Equals(handler)) {
                                 m_aEventSinkHelpers.RemoveAt(nCtr);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // More than one helper before the removal keeps the connection

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
@@ -27,9 +26,9 @@ namespace FineReaderVisualComponents
 			IConnectionPoint ConnectionPoint = null;
 			// Identifies the event interface whose connection point is requested.
 			// FindConnectionPoint takes it by ref.
-			Guid tmp_tuid = new Guid(new byte[] { 0xCF, 0x6E, 0x88, 0x58, 0x19, 0x9E, 0x69, 0x46, 0x93, 0x9D, 0x0F, 0x9B, 0x0D, 0x6D, 0x19, 0x7D });
-			( (IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target) ).FindConnectionPoint(ref tmp_tuid, out ConnectionPoint);
-			this.m_ConnectionPoint    = ( (IConnectionPoint)(ConnectionPoint) );
+			Guid eventsIid = new Guid(new byte[] { 0xCF, 0x6E, 0x88, 0x58, 0x19, 0x9E, 0x69, 0x46, 0x93, 0x9D, 0x0F, 0x9B, 0x0D, 0x6D, 0x19, 0x7D });
+			( (IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target) ).FindConnectionPoint(ref eventsIid, out ConnectionPoint);
+			this.m_ConnectionPoint    = ConnectionPoint;
 			this.m_aEventSinkHelpers  = new ArrayList();
 		}
 		
@@ -59,7 +58,7 @@ namespace FineReaderVisualComponents
 					// connection therefore exists per attached handler, each with its own cookie.
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					// If Advise throws, the helper is never added to the list, so the list holds
 					// only helpers that have a cookie.
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
@@ -89,24 +88,24 @@ namespace FineReaderVisualComponents
 					// everything as it was.
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
 						// An empty list skips the loop.
-						if ( I_EventSink < EventSinkCount )
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
 								// Delegate.Equals matches on target and method, so remove needs
 								// the same method on the same object that was added. Only the
 								// first match is removed, so a handler added twice needs two
 								// removals. Helpers made for other events hold null in this field
 								// and are skipped.
-								if ( EventSinkHelper.m_OnKeyDownDelegate != null && ( ((Object)(EventSinkHelper.m_OnKeyDownDelegate)).Equals(value) == true ) )
+								if ( EventSinkHelper.m_OnKeyDownDelegate != null && EventSinkHelper.m_OnKeyDownDelegate.Equals(value) )
 								{
 									// The helper leaves the list before Unadvise runs, so an
 									// exception from Unadvise still leaves it out of the list.
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									// EventSinkCount was read before RemoveAt, so a value above 1
 									// means other helpers remain. With 3 helpers, 2 are left and
@@ -130,9 +129,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -163,7 +162,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie            = Cookie;
 					EventSinkHelper.m_OnKeyUpDelegate    = value;
@@ -185,16 +184,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnKeyUpDelegate != null && ( ((Object)(EventSinkHelper.m_OnKeyUpDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnKeyUpDelegate != null && EventSinkHelper.m_OnKeyUpDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -205,9 +204,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -238,7 +237,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie            = Cookie;
 					EventSinkHelper.m_OnCharDelegate    = value;
@@ -260,16 +259,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnCharDelegate != null && ( ((Object)(EventSinkHelper.m_OnCharDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnCharDelegate != null && EventSinkHelper.m_OnCharDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -280,9 +279,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -314,7 +313,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                   = Cookie;
 					EventSinkHelper.m_OnMouseButtonDownDelegate    = value;
@@ -336,16 +335,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnMouseButtonDownDelegate != null && ( ((Object)(EventSinkHelper.m_OnMouseButtonDownDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnMouseButtonDownDelegate != null && EventSinkHelper.m_OnMouseButtonDownDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -356,9 +355,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -389,7 +388,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnMouseButtonUpDelegate    = value;
@@ -411,16 +410,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnMouseButtonUpDelegate != null && ( ((Object)(EventSinkHelper.m_OnMouseButtonUpDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnMouseButtonUpDelegate != null && EventSinkHelper.m_OnMouseButtonUpDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -431,9 +430,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -465,7 +464,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                     = Cookie;
 					EventSinkHelper.m_OnMouseDoubleClickDelegate    = value;
@@ -487,16 +486,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnMouseDoubleClickDelegate != null && ( ((Object)(EventSinkHelper.m_OnMouseDoubleClickDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnMouseDoubleClickDelegate != null && EventSinkHelper.m_OnMouseDoubleClickDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -507,9 +506,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -540,7 +539,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnMouseMoveDelegate    = value;
@@ -562,16 +561,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnMouseMoveDelegate != null && ( ((Object)(EventSinkHelper.m_OnMouseMoveDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnMouseMoveDelegate != null && EventSinkHelper.m_OnMouseMoveDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -582,9 +581,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -615,7 +614,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnMouseWheelDelegate    = value;
@@ -637,16 +636,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnMouseWheelDelegate != null && ( ((Object)(EventSinkHelper.m_OnMouseWheelDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnMouseWheelDelegate != null && EventSinkHelper.m_OnMouseWheelDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -657,9 +656,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -690,7 +689,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnScrollDelegate    = value;
@@ -712,16 +711,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnScrollDelegate != null && ( ((Object)(EventSinkHelper.m_OnScrollDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnScrollDelegate != null && EventSinkHelper.m_OnScrollDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -732,9 +731,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -765,7 +764,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie               = Cookie;
 					EventSinkHelper.m_OnScaleDelegate    = value;
@@ -787,16 +786,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnScaleDelegate != null && ( ((Object)(EventSinkHelper.m_OnScaleDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnScaleDelegate != null && EventSinkHelper.m_OnScaleDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -807,9 +806,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -841,7 +840,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                    = Cookie;
 					EventSinkHelper.m_OnEditorBlockChangedDelegate    = value;
@@ -863,16 +862,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnEditorBlockChangedDelegate != null && ( ((Object)(EventSinkHelper.m_OnEditorBlockChangedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnEditorBlockChangedDelegate != null && EventSinkHelper.m_OnEditorBlockChangedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -883,9 +882,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -917,7 +916,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnSymbolSelectedDelegate    = value;
@@ -939,16 +938,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnSymbolSelectedDelegate != null && ( ((Object)(EventSinkHelper.m_OnSymbolSelectedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnSymbolSelectedDelegate != null && EventSinkHelper.m_OnSymbolSelectedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -959,9 +958,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -993,7 +992,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                 = Cookie;
 					EventSinkHelper.m_OnActivePageChangedDelegate    = value;
@@ -1015,16 +1014,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnActivePageChangedDelegate != null && ( ((Object)(EventSinkHelper.m_OnActivePageChangedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnActivePageChangedDelegate != null && EventSinkHelper.m_OnActivePageChangedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1035,9 +1034,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1069,7 +1068,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                  = Cookie;
 					EventSinkHelper.m_OnActivePageChangingDelegate    = value;
@@ -1091,16 +1090,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnActivePageChangingDelegate != null && ( ((Object)(EventSinkHelper.m_OnActivePageChangingDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnActivePageChangingDelegate != null && EventSinkHelper.m_OnActivePageChangingDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1111,9 +1110,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1145,7 +1144,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                  = Cookie;
 					EventSinkHelper.m_OnOptionsChangedDelegate    = value;
@@ -1167,16 +1166,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnOptionsChangedDelegate != null && ( ((Object)(EventSinkHelper.m_OnOptionsChangedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnOptionsChangedDelegate != null && EventSinkHelper.m_OnOptionsChangedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1187,9 +1186,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1220,7 +1219,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie               = Cookie;
 					EventSinkHelper.m_OnLockedDelegate    = value;
@@ -1242,16 +1241,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnLockedDelegate != null && ( ((Object)(EventSinkHelper.m_OnLockedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnLockedDelegate != null && EventSinkHelper.m_OnLockedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1262,9 +1261,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1296,7 +1295,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                        = Cookie;
 					EventSinkHelper.m_OnLongOperationStartedDelegate    = value;
@@ -1318,16 +1317,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnLongOperationStartedDelegate != null && ( ((Object)(EventSinkHelper.m_OnLongOperationStartedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnLongOperationStartedDelegate != null && EventSinkHelper.m_OnLongOperationStartedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1338,9 +1337,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1372,7 +1371,7 @@ namespace FineReaderVisualComponents
 					}
 					ITextEditorEvents_SinkHelper EventSinkHelper = new ITextEditorEvents_SinkHelper();
 					// Variables
-					int Cookie    =    (int)(0);
+					int Cookie    =    0;
 					this.m_ConnectionPoint.Advise(EventSinkHelper, out Cookie);
 					EventSinkHelper.m_dwCookie                         = Cookie;
 					EventSinkHelper.m_OnLongOperationFinishedDelegate    = value;
@@ -1394,16 +1393,16 @@ namespace FineReaderVisualComponents
 					Monitor.Enter(this, ref LockTaken);
 					if ( this.m_aEventSinkHelpers != null )
 					{
-						int EventSinkCount    =    (int)(this.m_aEventSinkHelpers.Count);
-						int I_EventSink       =    (int)(0);
-						if ( I_EventSink < EventSinkCount )
+						int EventSinkCount    =    this.m_aEventSinkHelpers.Count;
+						int index       =    0;
+						if ( index < EventSinkCount )
 						{
 							do
 							{
-								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[I_EventSink]);
-								if ( EventSinkHelper.m_OnLongOperationFinishedDelegate != null && ( ((Object)(EventSinkHelper.m_OnLongOperationFinishedDelegate)).Equals(value) == true ) )
+								ITextEditorEvents_SinkHelper EventSinkHelper = (ITextEditorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
+								if ( EventSinkHelper.m_OnLongOperationFinishedDelegate != null && EventSinkHelper.m_OnLongOperationFinishedDelegate.Equals(value) )
 								{
-									this.m_aEventSinkHelpers.RemoveAt(I_EventSink);
+									this.m_aEventSinkHelpers.RemoveAt(index);
 									this.m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 									if ( EventSinkCount > 1 )
 									{
@@ -1414,9 +1413,9 @@ namespace FineReaderVisualComponents
 									this.m_aEventSinkHelpers            = null;
 									break;
 								}
-								I_EventSink = (int)(I_EventSink + 1);
+								index = index + 1;
 							}
-							while ( I_EventSink < EventSinkCount );
+							while ( index < EventSinkCount );
 						}
 					}
 				}
@@ -1430,12 +1429,12 @@ namespace FineReaderVisualComponents
 			}
 		}
 
-		public ITextEditorEvents_EventProvider(object a)
+		public ITextEditorEvents_EventProvider(object connectionPointContainer)
 		{
 			// The weak reference does not track resurrection and does not keep the component
 			// alive. The cast throws InvalidCastException when the object does not implement
 			// IConnectionPointContainer.
-			this.m_wkConnectionPointContainer=new WeakReference((IConnectionPointContainer)a,false);
+			this.m_wkConnectionPointContainer=new WeakReference((IConnectionPointContainer)connectionPointContainer,false);
 		}
 		public void Dispose()
 		{

@@ -19,7 +19,7 @@ namespace FineReaderVisualComponents {
         /// </summary>
         private void Init() {
             #region Variable Declarations
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_local_ConnectionPoint;
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             global::System.Guid local_IID_IZoomViewerEvents;
             #endregion
 
@@ -48,11 +48,11 @@ namespace FineReaderVisualComponents {
                 });
             #endregion
             // Cleared before the out call, so the field below is set only from a completed lookup.
-            m_local_ConnectionPoint = null;
-            ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref local_IID_IZoomViewerEvents, out m_local_ConnectionPoint);
+            connectionPoint = null;
+            ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref local_IID_IZoomViewerEvents, out connectionPoint);
             // Assigned only after a successful lookup, so a throw above leaves the provider
             // unconnected.
-            m_ConnectionPoint = m_local_ConnectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // Created after the connection point, so both fields go from null to set together.
             // Remove checks only the list before it uses the connection point.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();

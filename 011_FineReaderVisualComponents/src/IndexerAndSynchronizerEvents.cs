@@ -4,7 +4,7 @@ namespace FineReaderVisualComponents
     /// FHidden hides the sink from type-library browsers. ClassInterfaceType.None means COM sees
     /// only the event interface it implements.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((global::System.Runtime.InteropServices.TypeLibTypeFlags)((global::System.Int16)(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden))))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed class IDocumentIndexerEvents_SinkHelper : global::FineReaderVisualComponents.IDocumentIndexerEvents
     {
@@ -30,7 +30,7 @@ namespace FineReaderVisualComponents
     }
 
     };   
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((global::System.Runtime.InteropServices.TypeLibTypeFlags)((global::System.Int16)(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden))))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed class DIComponentSynchronizerEvents_SinkHelper : global::FineReaderVisualComponents.DIComponentSynchronizerEvents
     {
@@ -58,9 +58,9 @@ namespace FineReaderVisualComponents
     private void Init ()
     {
         global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-        System.Guid CLSID_DIComponentSynchronizerEvents = new System.Guid(new byte[]{0x99,0x7d,0x7e,0xf1,0x44,0xF2,0x1C,0x4B,0x89,0x49,0xBE,0x8A,0x62,0x14,0x29,0xFB});
-        ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) (m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CLSID_DIComponentSynchronizerEvents, out pConnectionPoint);
-        m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+        System.Guid eventsIid = new System.Guid(new byte[]{0x99,0x7d,0x7e,0xf1,0x44,0xF2,0x1C,0x4B,0x89,0x49,0xBE,0x8A,0x62,0x14,0x29,0xFB});
+        ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) (m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsIid, out pConnectionPoint);
+        m_ConnectionPoint = pConnectionPoint;
         m_aEventSinkHelpers = new global::System.Collections.ArrayList();
     }
     public void add_OnSynchronizationOver (global::FineReaderVisualComponents.DIComponentSynchronizerEvents_OnSynchronizationOverEventHandler handler)
@@ -146,7 +146,7 @@ namespace FineReaderVisualComponents
         global::System.GC.SuppressFinalize (this);
     }
 
-    };[global::System.Runtime.InteropServices.TypeLibTypeAttribute(((global::System.Runtime.InteropServices.TypeLibTypeFlags)((global::System.Int16)(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden))))]
+    };[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed class IComponentSynchronizerEvents_SinkHelper : global::FineReaderVisualComponents.IComponentSynchronizerEvents
     {
@@ -174,9 +174,9 @@ namespace FineReaderVisualComponents
     private void Init ()
     {
         global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-        System.Guid CLSID_IComponentSynchronizerEvents = new System.Guid(new byte[]{0x65,0x3e,0x3e,0xef,0xE4,0x4E,0x7F,0x44,0xBA,0x2D,0x29,0x52,0x5A,0x97,0x6F,0x63});
-        ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) (m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CLSID_IComponentSynchronizerEvents, out pConnectionPoint);
-        m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+        System.Guid eventsIid = new System.Guid(new byte[]{0x65,0x3e,0x3e,0xef,0xE4,0x4E,0x7F,0x44,0xBA,0x2D,0x29,0x52,0x5A,0x97,0x6F,0x63});
+        ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) (m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsIid, out pConnectionPoint);
+        m_ConnectionPoint = pConnectionPoint;
         m_aEventSinkHelpers = new global::System.Collections.ArrayList();
     }
     public void add_OnSynchronizationOver (global::FineReaderVisualComponents.IComponentSynchronizerEvents_OnSynchronizationOverEventHandler handler)

@@ -157,13 +157,13 @@ using System.Runtime.InteropServices.ComTypes;
 		{
             // The weak container reference must still be alive here. Target is null once the
             // container has been collected, and the cast and call below then throw.
-            IConnectionPoint aCPoints = null;
+            IConnectionPoint connectionPoint = null;
             // Identifies the outgoing event interface that is looked up on the container. It must
             // match the interface the sink helper methods implement, or FindConnectionPoint finds
             // nothing to advise on.
             Guid gEvent = new Guid(0xef7b631c, 0xdb1f, 0x4cea, 0xb9, 0x33, 0x7, 0x3d, 0xd4, 0xc5, 0xcd, 0x5d);
-			((IConnectionPointContainer) m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gEvent, out aCPoints);
-            m_ConnectionPoint = (IConnectionPoint) aCPoints;
+			((IConnectionPointContainer) m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gEvent, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
 			// A fresh list is safe only because the previous one was set to null in the same step
 			// that released the connection point. No helper is ever dropped while it is still
 			// advised.
