@@ -17,7 +17,6 @@ namespace RecognizedTextProcessing
         /// </summary>
         static public string GetValueString(string ValueName)
         {
-            string functionReturnValue = null;
             Microsoft.Win32.RegistryKey regKey;
             object regValue = null;
 
@@ -30,45 +29,22 @@ namespace RecognizedTextProcessing
 
             // Every registry type is returned through ToString, so non-string values come back as
             // their text form.
-            functionReturnValue = regValue.ToString();
-
-            return functionReturnValue;
+            return regValue.ToString();
         }
 
         static public string GetFreDllFolder()
         {
-            string functionReturnValue = null;
-            string value = null;
-
-            value = GetValueString("DllFolder");
-
-            functionReturnValue = value;
-
-            return functionReturnValue;
+            return GetValueString("DllFolder");
         }
 
         static public string GetFreDeveloperSN()
         {
-            string functionReturnValue = null;
-            string value = null;
-
-            value = GetValueString("License");
-
-            functionReturnValue = value;
-
-            return functionReturnValue;
+            return GetValueString("License");
         }
 
         static public string GetSamplesFolder()
         {
-            string functionReturnValue = null;
-            string value = null;
-
-            value = GetValueString("SamplesFolder");
-
-            functionReturnValue = value;
-
-            return functionReturnValue;
+            return GetValueString("SamplesFolder");
         }
     }
 }

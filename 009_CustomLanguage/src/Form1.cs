@@ -478,7 +478,6 @@ namespace CustomLanguage
 	{
 		public static string GetValueString(string ValueName)
 		{
-			string sValue = null;
 			Microsoft.Win32.RegistryKey RegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\\\ABBYY\\\\SDK\\\\11\\\\FineReader Engine\\\\Samples");
 			// A missing key and a missing value raise the same message.
 			if (RegistryKey == null) {
@@ -488,29 +487,22 @@ namespace CustomLanguage
 			if (ValueObject == null) {
 				throw new Exception("Error in registry.");
 			}
-			sValue = ValueObject.ToString();
-			return sValue;
+			return ValueObject.ToString();
 		}
 
 		public static string GetFreDllFolder()
 		{
-			string sValue = null;
-			sValue = GetValueString("DllFolder");
-			return sValue;
+			return GetValueString("DllFolder");
 		}
 
 		public static string GetFreDeveloperSN()
 		{
-			string sValue = null;
-			sValue = GetValueString("License");
-			return sValue;
+			return GetValueString("License");
 		}
 
 		public static string GetSamplesFolder()
 		{
-			string sValue = null;
-			sValue = GetValueString("SamplesFolder");
-			return sValue;
+			return GetValueString("SamplesFolder");
 		}
 	}
 }
