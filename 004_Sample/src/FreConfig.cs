@@ -15,14 +15,14 @@ class FreConfig
             throw new System.Exception("Error in registry.");
         }
 
-        Object DllFolderValue = sdkKey.GetValue(valueName);
+        Object value = sdkKey.GetValue(valueName);
 
-        if (DllFolderValue == null)
+        if (value == null)
         {
             throw new System.Exception("Error in registry.");
         }
 
-        return DllFolderValue.ToString();
+        return value.ToString();
     }
 
     public static string GetDllFolder()

@@ -87,9 +87,9 @@ namespace Classification
             etalon = null;
             if (Trainer == null)
             {
-                ClassificationParams rp = engineLoader.Engine.CreateClassificationParams();
-                rp.Language = Language;
-                Trainer = engineLoader.Engine.OpenClassificationTrainer(OutputDir, rp);
+                ClassificationParams classificationParams = engineLoader.Engine.CreateClassificationParams();
+                classificationParams.Language = Language;
+                Trainer = engineLoader.Engine.OpenClassificationTrainer(OutputDir, classificationParams);
             }
         }
 
@@ -133,9 +133,9 @@ namespace Classification
             FRDocument frDocument = engineLoader.Engine.CreateFRDocumentFromImage(filePath, pim);
             if (IsCorrectOrientation)
             {
-                PagePreprocessingParams pageProcessingParams = engineLoader.Engine.CreatePagePreprocessingParams();
-                pageProcessingParams.CorrectOrientation = true;
-                frDocument.Preprocess(pageProcessingParams, null, null, null);
+                PagePreprocessingParams pagePreprocessingParams = engineLoader.Engine.CreatePagePreprocessingParams();
+                pagePreprocessingParams.CorrectOrientation = true;
+                frDocument.Preprocess(pagePreprocessingParams, null, null, null);
             }
             return frDocument;
         }

@@ -83,11 +83,11 @@ namespace TrainClassifier
 				if (ClassesListBox.SelectedItem != null)
 				{
 					ListBoxItem docTypeListItem = (ClassesListBox.SelectedItem) as ListBoxItem;
-					List<string> typeList = Trainer.GetImageFilesForClass(docTypeListItem.Content.ToString());
-					foreach (string doctype in typeList)
+					List<string> imageFiles = Trainer.GetImageFilesForClass(docTypeListItem.Content.ToString());
+					foreach (string imageFile in imageFiles)
 					{
 						docTypeListItem = new ListBoxItem();
-						docTypeListItem.Content = doctype;
+						docTypeListItem.Content = imageFile;
 						ClassContentListBox.Items.Add(docTypeListItem);
 					}
 					ClassContentListBox.Items.Refresh();
@@ -276,10 +276,10 @@ namespace TrainClassifier
 				}
 
 				string classToAdd = args[0] as string;
-				string[] imageToAdd = args[1] as string[];
+				string[] imageFilesToAdd = args[1] as string[];
 
 				// Stops at the first failing file; files added before it stay added.
-				foreach (string filePath in imageToAdd)
+				foreach (string filePath in imageFilesToAdd)
 				{
 					mainWindow.AddImageToClass(classToAdd, filePath);
 				}
