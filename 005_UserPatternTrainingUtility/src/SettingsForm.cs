@@ -218,12 +218,12 @@ namespace UserPatternTrainingUtility
                 throw new Exception("ProjectID has incorrect format.");
             }
 
-            this.projectIdTextBox1.Text = projectIDString.Substring(0, 4);
-            this.projectIdTextBox2.Text = projectIDString.Substring(4, 4);
-            this.projectIdTextBox3.Text = projectIDString.Substring(8, 4);
-            this.projectIdTextBox4.Text = projectIDString.Substring(12, 4);
-            this.projectIdTextBox5.Text = projectIDString.Substring(16, 4);
-            this.projectIdTextBox6.Text = projectIDString.Substring(20, 4);
+            this.projectIdTextBox1.Text = projectIDString.Substring(0, projectIdPartLength);
+            this.projectIdTextBox2.Text = projectIDString.Substring(4, projectIdPartLength);
+            this.projectIdTextBox3.Text = projectIDString.Substring(8, projectIdPartLength);
+            this.projectIdTextBox4.Text = projectIDString.Substring(12, projectIdPartLength);
+            this.projectIdTextBox5.Text = projectIDString.Substring(16, projectIdPartLength);
+            this.projectIdTextBox6.Text = projectIDString.Substring(20, projectIdPartLength);
         }
 
         private String getProjectID()

@@ -1041,9 +1041,7 @@ namespace PDFExportProfiles
                 langList += ", " + testSettings.RecognitionLanguages[i].InternalName;
             }
             ILanguageDatabase langDatabase = engineLoader.Engine.CreateLanguageDatabase();
-            TextLanguage textLanguage = langDatabase.CreateCompoundTextLanguage(langList);
-
-            return textLanguage; // Return a text language.
+            return langDatabase.CreateCompoundTextLanguage(langList); // Return a text language.
         }
 
         /// <summary>
@@ -1102,12 +1100,10 @@ namespace PDFExportProfiles
             testSettings.TestResults[4] = testItem[3];
             
             // Call methods that draw chart in the UI thread.
-            EventHandler formResult = new EventHandler(drawChartSize);
             // The charts are drawn through Invoke because this code runs on the processing thread
             // and the picture boxes belong to the UI thread.
-            this.Invoke(formResult, new object[] { this, null });
-            EventHandler formResult2 = new EventHandler(drawChartTime);
-            this.Invoke(formResult2, new object[] { this, null });
+            this.Invoke(new EventHandler(drawChartSize), new object[] { this, null });
+            this.Invoke(new EventHandler(drawChartTime), new object[] { this, null });
   
             //Saves test processing results to settings object.
             this.saveSettings();

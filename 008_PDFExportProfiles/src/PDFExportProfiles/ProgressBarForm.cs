@@ -252,8 +252,7 @@ namespace PDFExportProfiles
 
 			// The text is posted with BeginInvoke so it is set on the UI thread. This needs the
 			// form's window handle to exist.
-			showStringDelegate showStringDelegateObj = new showStringDelegate(this.setStageLabelText);
-			this.BeginInvoke (showStringDelegateObj, new object[] { textToShow });
+			this.BeginInvoke (new showStringDelegate(this.setStageLabelText), new object[] { textToShow });
 		}
 
 		private delegate void showStringDelegate (string textToShow);

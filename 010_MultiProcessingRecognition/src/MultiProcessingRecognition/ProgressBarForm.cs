@@ -186,28 +186,28 @@ namespace MultiProcessingRecognition
 			// progress event.
 			_cancel = cancel; 
 
-			int stagePercentage = 0;
+			int stageIndex = 0;
 			switch( stage )
 			{
 				case FREngine.PageProcessingStageEnum.PPS_Loading:
-					stagePercentage = 0;
+					stageIndex = 0;
 					break;
 				case FREngine.PageProcessingStageEnum.PPS_PrepareForRecognition:
 				case FREngine.PageProcessingStageEnum.PPS_Recognition:
-					stagePercentage = 2;
+					stageIndex = 2;
 					break;
 				case FREngine.PageProcessingStageEnum.PPS_Synthesis:
-					stagePercentage = 3;
+					stageIndex = 3;
 					break;
 				case FREngine.PageProcessingStageEnum.PPS_Export:
-					stagePercentage = 4;
+					stageIndex = 4;
 					break;
 			}
 
 			// Each test run fills 50 points and each of the five stages fills a fifth of that. For
 			// example, test 1 in Recognition at 60% gives 50 + (2*50 + 30)/5 = 76. Only test
 			// indexes 0 and 1 stay within the bar's default 0..100 range.
-			progressPercentage = ( testIndex * 50 + ( stagePercentage * 50 + Percentage * 50 / 100 ) / 5 ); 
+			progressPercentage = ( testIndex * 50 + ( stageIndex * 50 + Percentage * 50 / 100 ) / 5 ); 
 			updateStageLabel();
 			
 		}
@@ -264,11 +264,10 @@ namespace MultiProcessingRecognition
 
 			stageText = processCountStr + stageText;
 
-			showStringDelegate showDelegate = new showStringDelegate( setStageLabelText );
 			// Called from engine event handlers as well as from setters, so the label text is
 			// posted to the form's thread instead of being set directly. The form needs a window
 			// handle before any of these run.
-			this.BeginInvoke( showDelegate, new object[] { stageText } );
+			this.BeginInvoke( new showStringDelegate( setStageLabelText ), new object[] { stageText } );
 		}
 
 		private delegate void showStringDelegate( string textToShow );
