@@ -18,7 +18,7 @@ cat > "$key/values.xml" <<XML
 </values>
 XML
 
-x() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
+with_display() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
 
 case "${1:-}" in
 test)
@@ -27,7 +27,7 @@ test)
 	log="$root/.run/test.log"
 	status=0
 	# A modal window that no test closes would block the run: it is ended after half an hour.
-	x timeout 1800 mono "$runner" "$root/tests/bin/Debug/Tests.dll" -parallel none "${@:2}" 2>&1 | tee "$log" || status=$?
+	with_display timeout 1800 mono "$runner" "$root/tests/bin/Debug/Tests.dll" -parallel none "${@:2}" 2>&1 | tee "$log" || status=$?
 	# The plain closing line: passed and failed counts from the runner's summary.
 	grep -E "Tests  Total:" "$log" | tail -1 | sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' |
 		awk '{ printf "%d passed, %d failed, %d skipped\n", $1 - $2 - $3 - $4, $2 + $3, $4 }'
@@ -38,7 +38,7 @@ start)
 	dotnet build "$proj" -c Debug -v q -nologo
 	exe="$(dirname "$proj")/bin/Debug/$(basename "$proj" .csproj).exe"
 	cd "$(dirname "$exe")"
-	x mono "$exe"
+	with_display mono "$exe"
 	;;
 *)
 	sed -n '2,4p' "$0"

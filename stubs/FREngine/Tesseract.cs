@@ -137,13 +137,12 @@ namespace FREngine
 				text = "";
 				foreach (XmlElement c in chars)
 				{
-					string t = c.InnerText;
-					string ct = c.GetAttribute("title");
-					int[] box = Numbers(ct, "x_bboxes");
+					string charTitle = c.GetAttribute("title");
+					int[] box = Numbers(charTitle, "x_bboxes");
 					// tesseract gives high character confidences even in words it reads with low confidence, so a
 					// character counts with the lower of its own and its word's.
-					double conf = Math.Min(Number(ct, "x_conf") ?? wordConf, wordConf);
-					foreach (char ch in t)
+					double conf = Math.Min(Number(charTitle, "x_conf") ?? wordConf, wordConf);
+					foreach (char ch in c.InnerText)
 					{
 						text += ch;
 						confidences.Add(conf);
