@@ -36,6 +36,24 @@ namespace Tests
 			owner.GetType().GetField("engineLoader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, loader);
 		}
 
+		/// <summary>Reads a field of the owner's type or of a base type, public or not.</summary>
+		internal static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo info = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (info != null)
+					return (T)info.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>Calls a non-public instance method of the owner.</summary>
+		internal static void Call(object owner, string name, params object[] args)
+		{
+			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
 		/// <summary>Closes the open message boxes and adds their messages to the list.</summary>
 		internal static void CloseMessageBoxes(List<string> messages)
 		{

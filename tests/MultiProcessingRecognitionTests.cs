@@ -98,7 +98,7 @@ namespace Tests
 			using (MultiProcessingRecognitionForm form = openForm(true))
 			{
 				// A message box may outlive one tick, so each window is counted once.
-				HashSet<Form> messages = new HashSet<Form>();
+				HashSet<Form> boxes = new HashSet<Form>();
 				using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
 				{
 					closer.Tick += (sender, e) =>
@@ -106,14 +106,14 @@ namespace Tests
 						foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
 							if (open != form)
 							{
-								messages.Add(open);
+								boxes.Add(open);
 								open.Close();
 							}
 					};
 					closer.Start();
 					form.startButton.PerformClick();
 				}
-				Assert.Single(messages);
+				Assert.Single(boxes);
 				Assert.Null(form.progressBar);
 				Assert.Empty(form.testSettings.TestResults);
 			}

@@ -43,12 +43,12 @@ namespace Tests
 			TestItem[] results;
 			using (ExportProfilesForm form = openForm(false))
 			{
-				get<SourceImagedFolderControl>(form, "sourceImagedControl").Value = image;
-				get<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel").CheckedLanguages = new[] { english, german };
-				get<Button>(form, "startButton").PerformClick();
+				EngineSetup.Field<SourceImagedFolderControl>(form, "sourceImagedControl").Value = image;
+				EngineSetup.Field<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel").CheckedLanguages = new[] { english, german };
+				EngineSetup.Field<Button>(form, "startButton").PerformClick();
 				Stopwatch watch = Stopwatch.StartNew();
 				List<string> messages = new List<string>();
-				while (get<ProgressBarForm>(form, "progressBar") != null && watch.Elapsed < TimeSpan.FromMinutes(3))
+				while (EngineSetup.Field<ProgressBarForm>(form, "progressBar") != null && watch.Elapsed < TimeSpan.FromMinutes(3))
 				{
 					// An error box of the processing thread is closed, so the run ends.
 					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && !(f is ProgressBarForm)).ToList())
@@ -61,11 +61,11 @@ namespace Tests
 				}
 				Assert.Empty(messages);
 				Assert.True(form.Enabled);
-				results = get<TestSettings>(form, "testSettings").TestResults;
+				results = EngineSetup.Field<TestSettings>(form, "testSettings").TestResults;
 				// The result panels are revealed.
-				Assert.False(get<Label>(form, "labelInfo").Visible);
-				Assert.True(get<Panel>(form, "panelSize").Visible && get<Panel>(form, "panelTime").Visible && get<Panel>(form, "panelLinks").Visible);
-				Assert.NotNull(get<PictureBox>(form, "pictureBoxTime").Image);
+				Assert.False(EngineSetup.Field<Label>(form, "labelInfo").Visible);
+				Assert.True(EngineSetup.Field<Panel>(form, "panelSize").Visible && EngineSetup.Field<Panel>(form, "panelTime").Visible && EngineSetup.Field<Panel>(form, "panelLinks").Visible);
+				Assert.NotNull(EngineSetup.Field<PictureBox>(form, "pictureBoxTime").Image);
 			}
 			Assert.Equal(new FileInfo(image).Length / 1024, results[0].size);
 			// In the order of the progress window's labels and of the links under the charts.
@@ -83,9 +83,9 @@ namespace Tests
 			Assert.True(File.Exists(settingsFile));
 			using (ExportProfilesForm form = openForm(true))
 			{
-				TestSettings restored = get<TestSettings>(form, "testSettings");
+				TestSettings restored = EngineSetup.Field<TestSettings>(form, "testSettings");
 				Assert.Equal(image, restored.SourceImageFile);
-				Assert.Equal(new[] { english, german }, get<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel").CheckedLanguages);
+				Assert.Equal(new[] { english, german }, EngineSetup.Field<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel").CheckedLanguages);
 				Assert.Equal(results.Select(r => r.scenario + " " + r.size + " " + r.value), restored.TestResults.Select(r => r.scenario + " " + r.size + " " + r.value));
 			}
 		}
@@ -98,9 +98,9 @@ namespace Tests
 				new XmlSerializer(typeof(TestSettings)).Serialize(stream, earlier);
 			using (ExportProfilesForm form = openForm(true))
 			{
-				RecognitionLanguagesPanel panel = get<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel");
+				RecognitionLanguagesPanel panel = EngineSetup.Field<RecognitionLanguagesPanel>(form, "recognitionLanguagesPanel");
 				Assert.Equal(new[] { german }, panel.CheckedLanguages);
-				ComboBox.ObjectCollection available = get<ComboBox>(panel, "languagesComboBox").Items;
+				ComboBox.ObjectCollection available = EngineSetup.Field<ComboBox>(panel, "languagesComboBox").Items;
 				Assert.Contains(english, available.Cast<RecognitionLanguagesItem>());
 				Assert.DoesNotContain(german, available.Cast<RecognitionLanguagesItem>());
 			}
@@ -123,7 +123,7 @@ namespace Tests
 					// The document raises its progress event as the engine does while it works.
 					((Delegate)typeof(FRDocument).GetField("OnProgress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document)).DynamicInvoke(document, 50, false);
 					Application.DoEvents();
-					shown.Add(get<int>(progress, "progressPercentage") + " " + progress.Controls["stageLabel"].Text);
+					shown.Add(EngineSetup.Field<int>(progress, "progressPercentage") + " " + progress.Controls["stageLabel"].Text);
 				}
 				Assert.Equal(new[] { "0 MinSize: Opening Demo.tif.", "50 MinSize: Recognized 0 of 0 pages.", "67 MinSize: Synthesis.", "75 MinSize: Export." }, shown);
 			}
@@ -176,20 +176,10 @@ namespace Tests
 			EngineSetup.InstallInLoader(form);
 			form.Show();
 			if (restoreSettings)
-				call(form, "loadSettings");
-			call(form, "loadLanguagesList");
+				EngineSetup.Call(form, "loadSettings");
+			EngineSetup.Call(form, "loadLanguagesList");
 			form.Enabled = true;
 			return form;
-		}
-
-		private static void call(object target, string method)
-		{
-			target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, null);
-		}
-
-		private static T get<T>(object target, string field)
-		{
-			return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 		}
 	}
 }

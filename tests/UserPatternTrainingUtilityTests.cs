@@ -46,9 +46,9 @@ namespace Tests
 			using (MainForm form = createForm(out Engine engine))
 			{
 				// Training (the default mode): the save dialog names the new pattern file.
-				answer(field<SaveFileDialog>(form, "saveUserPatternDialog"), pattern);
+				answer(EngineSetup.Field<SaveFileDialog>(form, "saveUserPatternDialog"), pattern);
 				object[] args = { true };
-				call(form, "documentViewer_OnReadPages", args);
+				EngineSetup.Call(form, "documentViewer_OnReadPages", args);
 				Assert.False((bool)args[0]);
 				Assert.Equal(0, new FileInfo(pattern).Length);
 				RecognizerParams training = MainForm.Synchronizer.ProcessingParams.PageProcessingParams.RecognizerParams;
@@ -58,11 +58,11 @@ namespace Tests
 				Assert.Equal(MultiProcessingModeEnum.MPM_Sequential, engine.MultiProcessingParams.MultiProcessingMode);
 
 				// Applying the trained file with the built-in patterns: no dialog, fresh parameters.
-				field<RadioButton>(form, "applyUserPatternButton").Checked = true;
-				field<TextBox>(form, "patternSourceFileTextBox").Text = pattern;
-				field<CheckBox>(form, "applyBuildInPatternsCheckBox").Checked = true;
+				EngineSetup.Field<RadioButton>(form, "applyUserPatternButton").Checked = true;
+				EngineSetup.Field<TextBox>(form, "patternSourceFileTextBox").Text = pattern;
+				EngineSetup.Field<CheckBox>(form, "applyBuildInPatternsCheckBox").Checked = true;
 				args = new object[] { true };
-				call(form, "imageViewer_OnRecognizePage", args);
+				EngineSetup.Call(form, "imageViewer_OnRecognizePage", args);
 				Assert.False((bool)args[0]);
 				RecognizerParams applying = MainForm.Synchronizer.ProcessingParams.PageProcessingParams.RecognizerParams;
 				Assert.NotSame(training, applying);
@@ -78,10 +78,10 @@ namespace Tests
 		{
 			using (MainForm form = createForm(out Engine engine))
 			{
-				SaveFileDialog dialog = field<SaveFileDialog>(form, "saveUserPatternDialog");
+				SaveFileDialog dialog = EngineSetup.Field<SaveFileDialog>(form, "saveUserPatternDialog");
 				answer(dialog, null);
 				object[] args = { false, };
-				call(form, "imageViewer_OnRecognizePage", args);
+				EngineSetup.Call(form, "imageViewer_OnRecognizePage", args);
 				Assert.True((bool)args[0]);
 				Assert.False(MainForm.Synchronizer.ProcessingParams.PageProcessingParams.RecognizerParams.TrainUserPatterns);
 				Assert.NotEqual(MultiProcessingModeEnum.MPM_Sequential, engine.MultiProcessingParams.MultiProcessingMode);
@@ -99,8 +99,8 @@ namespace Tests
 			Settings.Default.ImagesFolder = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dialogs")).FullName;
 			using (MainForm form = createForm(out Engine engine))
 			{
-				answer(field<OpenFileDialog>(form, "openDocumentsDialog"), demoImage);
-				call(form, "openDocumentsButton_Click", null, EventArgs.Empty);
+				answer(EngineSetup.Field<OpenFileDialog>(form, "openDocumentsDialog"), demoImage);
+				EngineSetup.Call(form, "openDocumentsButton_Click", null, EventArgs.Empty);
 				FRDocument document = MainForm.Synchronizer.Document;
 				Assert.Same(form.Document, document);
 				Assert.Equal(1, document.Pages.Count);
@@ -109,14 +109,14 @@ namespace Tests
 
 				// Recognize with a chosen pattern file (no dialog): the document is processed with the
 				// synchronizer's parameters.
-				field<RadioButton>(form, "applyUserPatternButton").Checked = true;
-				field<TextBox>(form, "patternSourceFileTextBox").Text = "patterns.ptn";
-				call(form, "recognizeButton_Click", null, EventArgs.Empty);
+				EngineSetup.Field<RadioButton>(form, "applyUserPatternButton").Checked = true;
+				EngineSetup.Field<TextBox>(form, "patternSourceFileTextBox").Text = "patterns.ptn";
+				EngineSetup.Call(form, "recognizeButton_Click", null, EventArgs.Empty);
 				Assert.Equal("patterns.ptn", MainForm.Synchronizer.ProcessingParams.PageProcessingParams.RecognizerParams.UserPatternsFile);
 				Paragraph first = document.Pages[0].Layout.Blocks[0].GetAsTextBlock().Text.Paragraphs[0];
 				Assert.StartsWith("The quick brown fox", first.Text);
 
-				call(form, "closeDocumentsButton_Click", null, EventArgs.Empty);
+				EngineSetup.Call(form, "closeDocumentsButton_Click", null, EventArgs.Empty);
 				Assert.Null(form.Document);
 				Assert.Null(MainForm.Synchronizer.Document);
 				Assert.False(form.HasOpenDocument);
@@ -135,23 +135,23 @@ namespace Tests
 			{
 				using (MainForm form = createForm(out Engine engine))
 				{
-					field<RadioButton>(form, "applyUserPatternButton").Checked = true;
+					EngineSetup.Field<RadioButton>(form, "applyUserPatternButton").Checked = true;
 					using (ChangeProfileForm settings = new ChangeProfileForm())
 					{
 						settings.Show();
-						field<ComboBox>(settings, "predefinedProfileComboBox").Text = "DocumentArchiving_Speed";
-						field<CheckBox>(settings, "useProfileFileCheckBox").Checked = true;
-						field<TextBox>(settings, "profileFileTextBox").Text = profile;
-						field<Button>(settings, "okButton").PerformClick();
+						EngineSetup.Field<ComboBox>(settings, "predefinedProfileComboBox").Text = "DocumentArchiving_Speed";
+						EngineSetup.Field<CheckBox>(settings, "useProfileFileCheckBox").Checked = true;
+						EngineSetup.Field<TextBox>(settings, "profileFileTextBox").Text = profile;
+						EngineSetup.Field<Button>(settings, "okButton").PerformClick();
 					}
 					object[] args = { true };
-					call(form, "imageViewer_OnRecognizePage", args);
+					EngineSetup.Call(form, "imageViewer_OnRecognizePage", args);
 					Assert.False((bool)args[0]);
 					// The user profile is loaded after the predefined one.
 					Assert.Equal(profile, engine.CurrentProfile);
 
 					Settings.Default.UseUserProfileFile = false;
-					call(form, "imageViewer_OnRecognizePage", args);
+					EngineSetup.Call(form, "imageViewer_OnRecognizePage", args);
 					Assert.Equal("DocumentArchiving_Speed", engine.CurrentProfile);
 				}
 			}
@@ -178,8 +178,8 @@ namespace Tests
 					// The stand-in lists no licence for any project ID: nothing to choose, OK stays off.
 					Assert.Equal(new[] { "There are no available licenses." }, errors);
 					errors.Clear();
-					Assert.Empty(field<ComboBox>(settings, "licenseComboBox").Items);
-					Assert.False(field<Button>(settings, "okButton").Enabled);
+					Assert.Empty(EngineSetup.Field<ComboBox>(settings, "licenseComboBox").Items);
+					Assert.False(EngineSetup.Field<Button>(settings, "okButton").Enabled);
 				}
 			}
 			finally
@@ -195,7 +195,7 @@ namespace Tests
 			using (MainForm form = createForm(out Engine engine))
 			{
 				Settings.Default.ImagesFolder = Path.GetTempPath();
-				call(form, "application_onExit", null, EventArgs.Empty);
+				EngineSetup.Call(form, "application_onExit", null, EventArgs.Empty);
 				Assert.Null(form.EngineLoader.Engine);
 				Settings.Default.Reload();
 				Assert.Equal(Path.GetTempPath(), Settings.Default.ImagesFolder);
@@ -228,29 +228,13 @@ namespace Tests
 				timer.Dispose();
 				if (fileName == null)
 				{
-					field<Button>(dialog, "cancelButton").PerformClick();
+					EngineSetup.Field<Button>(dialog, "cancelButton").PerformClick();
 					return;
 				}
-				field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
-				field<Button>(dialog, "openSaveButton").PerformClick();
+				EngineSetup.Field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+				EngineSetup.Field<Button>(dialog, "openSaveButton").PerformClick();
 			};
 			timer.Start();
-		}
-
-		private static T field<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo info = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (info != null)
-					return (T)info.GetValue(owner);
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		private static void call(object owner, string name, params object[] args)
-		{
-			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
 		}
 	}
 }
