@@ -5,7 +5,6 @@
 // holds the mean grid of each class, and a page is classified by the class whose mean grid is nearest.
 // Orientation correction asks tesseract's orientation detection (--psm 0) how far to turn the page.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -179,21 +178,10 @@ namespace FREngine
 		public string Language { get; set; }
 	}
 
-	public partial class StringsCollection : ItemList<string>, IEnumerable<string>
+	public partial class StringsCollection : EnumerableItemList<string>
 	{
-		internal StringsCollection(IEnumerable<string> items)
+		internal StringsCollection(IEnumerable<string> items) : base(items)
 		{
-			this.items.AddRange(items);
-		}
-
-		public IEnumerator<string> GetEnumerator()
-		{
-			return items.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return GetEnumerator();
 		}
 	}
 
@@ -299,21 +287,10 @@ namespace FREngine
 		}
 	}
 
-	public partial class ClassificationTrainerErrors : ItemList<ClassificationTrainerError>, IEnumerable<ClassificationTrainerError>
+	public partial class ClassificationTrainerErrors : EnumerableItemList<ClassificationTrainerError>
 	{
-		internal ClassificationTrainerErrors(IEnumerable<ClassificationTrainerError> items)
+		internal ClassificationTrainerErrors(IEnumerable<ClassificationTrainerError> items) : base(items)
 		{
-			this.items.AddRange(items);
-		}
-
-		public IEnumerator<ClassificationTrainerError> GetEnumerator()
-		{
-			return items.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return GetEnumerator();
 		}
 	}
 
@@ -361,9 +338,8 @@ namespace FREngine
 
 	public partial class ClassificationClasses : ItemList<ClassificationClass>
 	{
-		internal ClassificationClasses(IEnumerable<ClassificationClass> items)
+		internal ClassificationClasses(IEnumerable<ClassificationClass> items) : base(items)
 		{
-			this.items.AddRange(items);
 		}
 	}
 

@@ -1,5 +1,6 @@
 // Part of the stand-in for the OCR engine (namespace FREngine): the base of the collections the engine
 // hands out (a count and an indexer); the stand-in fills them.
+using System.Collections;
 using System.Collections.Generic;
 
 namespace FREngine
@@ -7,6 +8,15 @@ namespace FREngine
 	public class ItemList<T>
 	{
 		internal readonly List<T> items = new List<T>();
+
+		internal ItemList()
+		{
+		}
+
+		internal ItemList(IEnumerable<T> items)
+		{
+			this.items.AddRange(items);
+		}
 
 		internal IEnumerable<T> Items
 		{
@@ -31,6 +41,24 @@ namespace FREngine
 		internal void Clear()
 		{
 			items.Clear();
+		}
+	}
+
+	/// <summary>A collection the samples also walk with foreach.</summary>
+	public class EnumerableItemList<T> : ItemList<T>, IEnumerable<T>
+	{
+		internal EnumerableItemList(IEnumerable<T> items) : base(items)
+		{
+		}
+
+		public IEnumerator<T> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 	}
 }
