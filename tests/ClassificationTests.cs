@@ -126,6 +126,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void APdfDocumentInTheFolderIsClassifiedWithTheImages()
+		{
+			setUp(true);
+			string folder = Path.Combine(userData, "pdf");
+			Directory.CreateDirectory(folder);
+			File.Copy(sample("Article1"), Path.Combine(folder, "Article1.png"));
+			FREngine.FRDocument letter = EngineSetup.Field<Sample.EngineLoader>(tools, "engineLoader").Engine.CreateFRDocumentFromImage(sample("Letter3"), null);
+			letter.Export(Path.Combine(folder, "Letter3.pdf"), FREngine.FileExportFormatEnum.FEF_PDF, null);
+			Dictionary<string, string> classes = classify(folder);
+			Assert.Equal("Article", classes["Article1.png"]);
+			Assert.Equal("Letter", classes["Letter3.pdf"]);
+		}
+
+		[Fact]
 		public void TrainingTheUserClassifierMakesAnEtalonThatClassifiesByTheClassesTrained()
 		{
 			setUp(false);

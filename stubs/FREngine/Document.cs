@@ -1,10 +1,12 @@
 // Stand-in for the document and page objects of the OCR engine's COM type library (namespace FREngine).
-// Pages are read with System.Drawing (each frame of a multi-page TIFF is a page) and kept as PNG files in a
-// folder of the document's own; recognition runs tesseract on them, as many at once as the engine's
-// multi-processing parameters allow, while the document's events are raised on the calling thread.
+// Pages are read with System.Drawing (each frame of a multi-page TIFF is a page; the pages of a PDF are first
+// rendered by Debian's pdftoppm) and kept as PNG files in a folder of the document's own; recognition runs
+// tesseract on them, as many at once as the engine's multi-processing parameters allow, while the document's
+// events are raised on the calling thread.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -221,6 +223,8 @@ namespace FREngine
 			if (!File.Exists(path))
 				throw new FileNotFoundException("Cannot open the image file " + fileName + ".", fileName);
 			List<FRPage> result = new List<FRPage>();
+			if (Path.GetExtension(path).Equals(".pdf", StringComparison.OrdinalIgnoreCase))
+				return LoadPdf(document, fileName, path);
 			Image image;
 			try
 			{
@@ -258,6 +262,36 @@ namespace FREngine
 					}
 					result.Add(new FRPage(pagePath, path, image.Width, image.Height, resolution) { Index = i });
 				}
+			}
+			return result;
+		}
+
+		/// <summary>Renders each page of a PDF file at 300 dpi with pdftoppm and reads it as a page of the PDF.</summary>
+		private static List<FRPage> LoadPdf(FRDocument document, string fileName, string path)
+		{
+			string prefix = Path.Combine(document.Folder, Guid.NewGuid().ToString("N"));
+			ProcessStartInfo info = new ProcessStartInfo("pdftoppm", "-r 300 -png " + Tesseract.Quote(path) + " " + Tesseract.Quote(prefix))
+			{
+				UseShellExecute = false,
+				RedirectStandardError = true,
+				CreateNoWindow = true,
+			};
+			using (Process process = Process.Start(info))
+			{
+				string error = process.StandardError.ReadToEnd();
+				process.WaitForExit();
+				if (process.ExitCode != 0)
+					throw new Exception("Cannot read the PDF file " + fileName + ": " + error.Trim());
+			}
+			// pdftoppm numbers the pages with as many digits as the last one has, so name order is page order.
+			List<FRPage> result = new List<FRPage>();
+			foreach (string rendered in Directory.GetFiles(document.Folder, Path.GetFileName(prefix) + "-*.png").OrderBy(f => f, StringComparer.Ordinal))
+			{
+				FRPage page = Load(document, rendered)[0];
+				File.Delete(rendered);
+				page.SourceImagePath = path;
+				page.Index = result.Count;
+				result.Add(page);
 			}
 			return result;
 		}

@@ -34,7 +34,7 @@ namespace Classification
         // Stop flag.
         public bool ShouldStop = false;
 
-        private string[] supportedFileTypes = { ".bmp", ".gif", ".jpg", ".jpeg", ".png", ".tif", ".tiff" };
+        private string[] supportedFileTypes = { ".bmp", ".gif", ".jpg", ".jpeg", ".png", ".tif", ".tiff", ".pdf" };
 
         
         public Processor()    
