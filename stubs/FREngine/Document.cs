@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -222,9 +221,9 @@ namespace FREngine
 			string path = Paths.Local(fileName);
 			if (!File.Exists(path))
 				throw new FileNotFoundException("Cannot open the image file " + fileName + ".", fileName);
-			List<FRPage> result = new List<FRPage>();
 			if (Path.GetExtension(path).Equals(".pdf", StringComparison.OrdinalIgnoreCase))
 				return LoadPdf(document, fileName, path);
+			List<FRPage> result = new List<FRPage>();
 			Image image;
 			try
 			{
@@ -270,19 +269,7 @@ namespace FREngine
 		private static List<FRPage> LoadPdf(FRDocument document, string fileName, string path)
 		{
 			string prefix = Path.Combine(document.Folder, Guid.NewGuid().ToString("N"));
-			ProcessStartInfo info = new ProcessStartInfo("pdftoppm", "-r 300 -png " + Tesseract.Quote(path) + " " + Tesseract.Quote(prefix))
-			{
-				UseShellExecute = false,
-				RedirectStandardError = true,
-				CreateNoWindow = true,
-			};
-			using (Process process = Process.Start(info))
-			{
-				string error = process.StandardError.ReadToEnd();
-				process.WaitForExit();
-				if (process.ExitCode != 0)
-					throw new Exception("Cannot read the PDF file " + fileName + ": " + error.Trim());
-			}
+			Tesseract.RunProgram("pdftoppm", "-r 300 -png " + Tesseract.Quote(path) + " " + Tesseract.Quote(prefix), null, "Cannot read the PDF file " + fileName + ": ");
 			// pdftoppm numbers the pages with as many digits as the last one has, so name order is page order.
 			List<FRPage> result = new List<FRPage>();
 			foreach (string rendered in Directory.GetFiles(document.Folder, Path.GetFileName(prefix) + "-*.png").OrderBy(f => f, StringComparer.Ordinal))

@@ -62,7 +62,13 @@ namespace FREngine
 		/// <summary>Runs tesseract with one thread, so that the processes started at once are what sets the parallelism.</summary>
 		internal static string Run(string arguments, string workingFolder)
 		{
-			ProcessStartInfo info = new ProcessStartInfo("tesseract", arguments)
+			return RunProgram("tesseract", arguments, workingFolder, "Recognition failed: ");
+		}
+
+		/// <summary>Runs a program with one thread and returns its output; when it fails, throws the failure text with its error output.</summary>
+		internal static string RunProgram(string program, string arguments, string workingFolder, string failure)
+		{
+			ProcessStartInfo info = new ProcessStartInfo(program, arguments)
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
@@ -78,7 +84,7 @@ namespace FREngine
 				string output = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
 				if (process.ExitCode != 0)
-					throw new Exception("Recognition failed: " + error.Result.Trim());
+					throw new Exception(failure + error.Result.Trim());
 				return output;
 			}
 		}
